@@ -1,0 +1,360 @@
+using UnityEngine;
+
+/// <summary>
+/// NON is last (7), so default(EN_ANIME_ACTION) is ATK, not NON.
+/// </summary>
+public enum EN_ANIME_ACTION{
+	ATK = 0,
+	DIE,
+	HIT,
+	JUMP_START,
+	JUMP_START2,
+	JUMP_FALL,
+	JUMP_END,
+	NON,
+}
+
+public enum EN_ANIME_CELL_KIND{
+	NON = -1,
+	HAT_MUGIWARA = 0,
+	HAT_AX,
+	HAT_HEADBAND,
+	HAT_RIBBON,
+	HAT_HEADPHONE,
+
+	EAR_CAT,
+	EAR_RABBIT,
+	EAR_FOX,
+	EAR_DEVIL,
+	EAR_SHEEP,
+
+	BACK_DRAGON,
+	BACK_BAG,
+	BACK_SWORD,
+	BACK_BEAR,
+
+	TAIL_DRAGON,
+	TAIL_SMART,
+	TAIL_HUWA,
+	TAIL_FOX,
+	TAIL_DEVIL,
+
+	HG,
+	HG_KOUSEN,
+	HG_FLOWER,
+
+	AR,
+	AR_TRMPET,
+	AR_CAT,
+
+	RL,
+	RL_KANOKE,
+	RL_TUNA,
+
+	/// <summary>
+	/// Hair kinds start at 1000, well clear of the cell kinds 0..27 above.
+	/// </summary>
+	PARTS_HAIR_PONITE = 1000,
+	PARTS_HAIR_SHORT,
+	PARTS_HAIR_TWIN,
+	PARTS_HAIR_LONG,
+}
+
+public enum EN_ANIME_PARTS{
+	HAIR_PONITE = 0,
+	HAIR_SHORT,
+	HAIR_TWIN,
+	HAIR_LONG,
+	HAT,
+	EAR_RIGHT,
+	EAR_LEFT,
+	BACK,
+	TAIL,
+	AHOGE,
+	RPG_BULLET,
+	GUN,
+}
+
+public enum EN_BGM_KIND{
+	BGM_OPENING = 0,
+	BGM_MAIN,
+	BGM_BOSS,
+	BGM_RESULT,
+}
+
+/// <summary>
+/// Coin numbering differs from EN_ITEM_KIND, where COIN_BRONZE is 1, not 0. Do not cast between the
+/// two.
+/// </summary>
+public enum EN_COIN_KIND{
+	EN_BRONZE = 0,
+	EN_SILVER,
+	EN_GOLD,
+}
+
+public enum EN_GAMEN{
+	TITLE_GAMEN = 0,
+	GAME_GAMEN,
+	RESULT_GAMEN,
+}
+
+public enum EN_GAME_STATUS{
+	INIT = 0,
+	BEFORE_RUN,
+	GROUND_OK,
+	RUN_START,
+	RUN,
+	RUN_END,
+	STAGE_CHANGE_INIT,
+	STAGE_CHANGE,
+	PAUSE,
+	GAMEOVER,
+}
+
+public enum EN_GROUND_KIND{
+	LEFT = 0,
+	RIGHT,
+	CENTER,
+	NAIBU,
+	GROUND_OBJECT,
+	S9_LTOP,
+	S9_TOP,
+	S9_RTOP,
+	S9_LCENTER,
+	S9_CENTER,
+	S9_RCENTER,
+	S9_LBOTTOM,
+	S9_BOTTOM,
+	S9_RBOTTOM,
+}
+
+public enum EN_GUN_KIND{
+	NORMAL_GUN = 0,
+	MACHINE_GUN,
+	ROCKET_GUN,
+}
+
+public enum EN_ITEM_KIND{
+	MGUN = 0,
+	COIN_BRONZE,
+	COIN_SILVER,
+	COIN_GOLD,
+	RGUN,
+}
+
+/// <summary>
+/// The values are explicit, so reordering these entries leaves their numbers unchanged.
+/// </summary>
+public enum EN_JYUNJYO{
+	EN_BACK = 3000,
+	EN_CENTER = 3100,
+	EN_FRONT = 3200,
+}
+
+public enum EN_KANJYOU_ICON{
+	HISCORE = 0,
+	BADSCORE,
+	KYOUKA,
+	PRESENT,
+}
+
+/// <summary>
+/// COIN_BRONZE is 3 here but 1 in EN_ITEM_KIND. Pool and item kinds cannot be cast into each other.
+/// </summary>
+public enum EN_POOL_OBJ{
+	WATER_PA = 0,
+	HIT_PA,
+	COIN_GET_PA,
+	COIN_BRONZE,
+	COIN_SILVER,
+	COIN_GOLD,
+	MGUN,
+	RGUN,
+}
+
+public enum EN_POWERUP_KIND{
+	GUN_DAMAGE = 0,
+	GUN_INTERVAL,
+	MGUN_DAMAGE,
+	MGUN_TAMAUP,
+	RGUN_DAMAGE,
+	RGUN_TAMAUP,
+	JUMP,
+	HP,
+	LUCK,
+
+	/// <summary>
+	/// All is 100, apart from the per-stat kinds 0..8, so adding a stat below it leaves All's value
+	/// unchanged.
+	/// </summary>
+	All = 100,
+}
+
+public enum EN_RESULT_TUTORIAL{
+	HELLOW = 0,
+	OSIERUYO,
+	STOREBUTTON_ON,
+	P100_PRESENT,
+	GUNDAMAGE_TAP,
+	SETUMEI1,
+	END,
+}
+
+public enum EN_RESULT_TUTORIAL_KIND{
+	TAP_NEXT = 0,
+	TAP_KYOUKA,
+	TAP_100P,
+	TAP_GUNDAMAGE_UP,
+	TAP_KYOUKA_MODORU,
+	TAP_RESTART,
+	TAP_SKINBUTTON,
+	TAP_SOUBI_SKIN,
+}
+
+/// <summary>
+/// Values are implicit from 0, so inserting a sound renumbers every id after it.
+/// </summary>
+public enum EN_SE_SYSTEM{
+	SE_PIKO_OK = 0,
+	SE_JUMP,
+	SE_JUMP_WATER,
+	SE_JUMP_SKY,
+	SE_GUN,
+	SE_MACHINGUN_START,
+	SE_LAUNCHER_START,
+	SE_LAUNCHER_HIT,
+	SE_COIN,
+	SE_RELOAD,
+	SE_RELOAD_MACHINGUN,
+	SE_RELOAD_LANCHER,
+	SE_BOM,
+	SE_BOSSSDIE,
+	SE_DIE,
+	SE_HEAL,
+	SE_POWERUP,
+	SE_WARRNING,
+	SE_CLEAR,
+	SE_TAKARA_DROP,
+	SE_CHIRIN,
+	SE_JUMPDAI,
+	SE_TAKOSUMI,
+	SE_LASER,
+	SE_FLOWER,
+	SE_CAT,
+	SE_TRUMPET,
+	SE_KANOKE,
+	SE_TUNA,
+}
+
+public enum EN_SHOU_KIND{
+	ARASUJI = 0,
+	SHOU1,
+	SHOU2,
+	SHOU3,
+}
+
+public enum EN_STAGE_KIND{
+	GROUND = 0,
+	WATER,
+	SKY,
+}
+
+public enum EN_TAKARA_STATUS{
+	START = 0,
+	YURASU,
+	MOVE,
+	STOP,
+}
+
+/// <summary>
+/// Removing an ATK_NON entry would renumber every pattern after it.
+/// </summary>
+public enum EN_TEKI_ATK_PATARN{
+	NOT_ATK = 0,
+	ATK_LINE,
+	ATK_PLAYER,
+	ATK_LINE_3WAY,
+	ATK_NON1,
+	ATK_NON2,
+	ATK_LINE_4WAY,
+	ATK_LINE_3REN,
+	ATK_BLOCK_OTOSI,
+	ATK_YUKA,
+	ATK_RANDOM_1TAMA,
+	ATK_RANDOM_2TAMA,
+	ATK_FIX_1TAMA,
+	ATK_GIZAGIZA_1TAMA,
+	ATK_CENTER_FIX_1TAMA,
+	ATK_NON4,
+	ATK_RIGHT_TO_LEFT_5BALL_VIEWON,
+	ATK_FOG,
+	ATK_LINE_VIEWON,
+	ATK_RIGHT_TO_LEFT_5BALL,
+	ATK_BLOCK_OTOSI_VIEWON,
+	ATK_PLAYER_3WAY,
+	ATK_TUKIDASU,
+	ATK_NANAME_POS_RANDOM,
+	ATK_NANAME_POS1_3,
+	ATK_NANAME_POS1_2_3,
+	ATK_NANAME_3BALL_RANDOM,
+	ATK_TATE_1LINE_VIEWON,
+	ATK_YOKO_LINE_3BALL_POSY_RANDOM,
+	ATK_YOKO_LINE_3BALL_ATKPOS,
+	ATK_TATE_LINE_3BALL_POSY_RANDOM,
+	ATK_TATE_LINE_3BALL_ATKPOS,
+	ATK_TATEZURASI_LINE_3BALL_POSY_RANDOM,
+	ATK_TATEZURASI_LINE_3BALL_ATKPOS,
+	ATK_LINE_BRESS,
+	ATK_FIX_1TAMA_VIEW_ON,
+	ATK_UI_DRAW,
+	ATK_PLAYER_2REN,
+	ATK_UESITA_4BALL,
+}
+
+/// <summary>
+/// BOSS1 through BOSS8 take the values 8 through 15.
+/// </summary>
+public enum EN_TEKI_KIND{
+	WORM = 0,
+	ONI,
+	SHRIMP,
+	FISH2,
+	SNOW,
+	WIGHT,
+	HOUSI,
+	ANGEL,
+	BOSS1,
+	BOSS2,
+	BOSS3,
+	BOSS4,
+	BOSS5,
+	BOSS6,
+	BOSS7,
+	BOSS8,
+}
+
+public enum EN_TEKI_MOVE{
+	NOT_MOVE = 0,
+	MOVE_Y1,
+	MOVE_PLAYER_TUIJYUU,
+	MOVE_PLAYER_TUIJYUU_RANDOM,
+	MOVE_BASEPOS_RANDOM,
+}
+
+public enum EN_TEKI_STATUS{
+	INIT = 0,
+	BASE_MOVE,
+	BATTLE,
+	DIE,
+	DIE_MOVE,
+	DESTROY,
+}
+
+public enum EN_TEKI_TYPE{
+	ZAKO = 0,
+	TYUUBOSS,
+	BOSS_END,
+	BIG_BOSS_END,
+	TAMA,
+	BOSS_NON_HOUSHUU,
+}

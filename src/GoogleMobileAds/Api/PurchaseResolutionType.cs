@@ -1,0 +1,13 @@
+namespace GoogleMobileAds.Api
+{
+    public enum PurchaseResolutionType
+    {
+        /// <summary>
+        /// Failure is first, so an unset value reads as Failure, not Success.
+        /// </summary>
+        Failure,
+        Success,
+        Cancelled,
+        InvalidProduct
+    }
+}

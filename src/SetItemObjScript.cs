@@ -1,0 +1,64 @@
+using UnityEngine;
+
+public class SetItemObjScript : MonoBehaviour {
+	public EN_ITEM_KIND ItemKind;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	public void SetAnimeObj(bool tb){
+		if(tb){
+			//追加
+			if(ItemKind == EN_ITEM_KIND.COIN_GOLD || ItemKind == EN_ITEM_KIND.COIN_SILVER){
+				//コインの場合
+				int gsc_no = 0;
+				int max_num;
+				int coinNo;
+				if(ItemKind == EN_ITEM_KIND.COIN_GOLD){
+					gsc_no = RunGameManager.Instance.GetStageGCoinNum;
+					max_num = 10;
+					coinNo = 5;
+				}else{
+					gsc_no = RunGameManager.Instance.GetStageSCoinNum;
+					max_num = 30;
+					coinNo = 4;
+				}
+				if(gsc_no < max_num){
+					GameObject tobj = RunGameManager.Instance.PlayerPoolObj[coinNo].GetInstance(this.gameObject.transform);
+					if(tobj != null){
+						tobj.transform.localPosition = Vector3.zero;
+					}
+				}else{
+					GameObject tobj = RunGameManager.Instance.PlayerPoolObj[3].GetInstance(this.gameObject.transform);
+					if(tobj != null){
+						tobj.transform.localPosition = Vector3.zero;
+					}
+				}
+			}else if(ItemKind == EN_ITEM_KIND.RGUN || ItemKind == EN_ITEM_KIND.NON){
+				//ロケランもしくはおにぎり
+				int itemNo = 0;
+				int poolNo;
+				if(ItemKind == EN_ITEM_KIND.RGUN){
+					poolNo = 7;
+					itemNo = 4;
+				}else{
+					poolNo = 6;
+					itemNo = 1;
+				}
+				//ステージレベルが達していなければ出さない
+				if(RunGameManager.Instance.StageNo >= itemNo){
+					GameObject tobj = RunGameManager.Instance.PlayerPoolObj[poolNo].GetInstance(this.gameObject.transform);
+					if(tobj != null){
+						tobj.transform.localPosition = Vector3.zero;
+					}
+				}
+			}else{
+				//しじみの場合
+				GameObject tobj = RunGameManager.Instance.PlayerPoolObj[3].GetInstance(this.gameObject.transform);
+				if(tobj != null){
+					tobj.transform.localPosition = Vector3.zero;
+				}
+			}
+		}
+	}
+}
