@@ -59,7 +59,7 @@ public class iTween : MonoBehaviour
 		}
 		elapsed += dt;
 		float p = time > 0 ? Mathf.Clamp01(elapsed / time) : 1f;
-		Vector3 v = start + (end - start) * Ease(p);
+		Vector3 v = p >= 1f ? end : start + (end - start) * Ease(p);
 		if (type == "value") Send("onupdate", v.x);
 		else if (type == "scale") transform.localScale = v;
 		else if (local) transform.localPosition = v;
