@@ -5,17 +5,9 @@ namespace GoogleMobileAds.Api
 {
 	public class AdRequest { }
 
-	public class AdSize
-	{
-		public int Width { get; private set; }
-		public int Height { get; private set; }
-		public AdSize(int width, int height) { Width = width; Height = height; }
-	}
+	public class AdSize { }
 
-	public class AdFailedToLoadEventArgs : EventArgs
-	{
-		public string Message { get; set; }
-	}
+	public class AdFailedToLoadEventArgs : EventArgs { }
 
 	public class CustomNativeEventArgs : EventArgs { }
 }

@@ -6,7 +6,6 @@ using UnityEngine;
 public class UIWidget : MonoBehaviour
 {
 	public Color color = Color.white;
-	public int width = 100;
 	public int height = 100;
 	public float alpha { get { return color.a; } set { color.a = value; } }
 }
@@ -37,14 +36,12 @@ public class UICenterOnChild : MonoBehaviour
 {
 	public delegate void OnCenterCallback(GameObject centeredObject);
 	public OnCenterCallback onCenter;
-	public GameObject centeredObject { get; private set; }
 
 	public void CenterOn(Transform target)
 	{
 		if (target == null) return;
 		transform.localPosition = -target.localPosition;
-		centeredObject = target.gameObject;
-		if (onCenter != null) onCenter(centeredObject);
+		if (onCenter != null) onCenter(target.gameObject);
 	}
 }
 
@@ -71,19 +68,12 @@ public class TweenAlpha : MonoBehaviour
 	float mFactor;
 	float mDirection = 1f;
 
-	public float value
-	{
-		get { return Mathf.Lerp(from, to, mFactor); }
-		set { foreach (UIWidget w in GetComponents<UIWidget>()) w.alpha = value; }
-	}
-
-	public void PlayForward() { mDirection = 1f; enabled = true; }
 	public void PlayReverse() { mDirection = -1f; enabled = true; }
 
 	void Update()
 	{
 		mFactor = Mathf.Clamp01(mFactor + mDirection * (duration > 0 ? Time.deltaTime / duration : 1f));
-		value = Mathf.Lerp(from, to, mFactor);
+		foreach (UIWidget w in GetComponents<UIWidget>()) w.alpha = Mathf.Lerp(from, to, mFactor);
 		if (mDirection > 0 ? mFactor >= 1f : mFactor <= 0f)
 		{
 			enabled = false;
@@ -104,8 +94,6 @@ public class TypewriterEffect : MonoBehaviour
 	float mNextChar;
 	bool mActive;
 	bool mReset = true;
-
-	public bool isActive { get { return mActive; } }
 
 	public void ResetToBeginning() { mReset = true; mActive = true; }
 

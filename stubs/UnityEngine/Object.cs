@@ -35,7 +35,6 @@ namespace UnityEngine
 
 		public static void Destroy(Object o) { Destroy(o, 0f); }
 		public static void Destroy(Object o, float t) { if (o != null) EngineDriver.DestroyLater(o, t); }
-		public static void DestroyImmediate(Object o) { if (o != null) EngineDriver.DestroyNow(o); }
 		public static void DontDestroyOnLoad(Object o)
 		{
 			GameObject go = o as GameObject ?? (o as Component)?.gameObject;
@@ -51,7 +50,6 @@ namespace UnityEngine
 			t.rotation = rotation;
 			return o;
 		}
-		public static T Instantiate<T>(T original) where T : Object { return (T)EngineDriver.Clone(original, null); }
 
 		public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
 		public static T[] FindObjectsOfType<T>() where T : Object
@@ -96,9 +94,7 @@ namespace UnityEngine
 		}
 
 		public T GetComponent<T>() { foreach (Component c in comps) if (c is T t) return t; return default(T); }
-		public Component GetComponent(Type type) { return comps.FirstOrDefault(c => type.IsInstanceOfType(c)); }
 		public T[] GetComponents<T>() { return comps.OfType<T>().ToArray(); }
-		public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>().FirstOrDefault(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
 		{
 			var list = new List<T>();
@@ -162,7 +158,6 @@ namespace UnityEngine
 		public string tag { get { return go.tag; } set { go.tag = value; } }
 		public T GetComponent<T>() { return go.GetComponent<T>(); }
 		public T[] GetComponents<T>() { return go.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return go.GetComponentsInChildren<T>(includeInactive); }
 		public bool CompareTag(string t) { return go.CompareTag(t); }
 		public void SendMessage(string methodName) { go.SendMessage(methodName); }
@@ -189,14 +184,9 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		public Coroutine StartCoroutine(IEnumerator routine) { return EngineDriver.StartCoroutine(this, routine); }
-		public void StopAllCoroutines() { EngineDriver.StopCoroutines(this); }
-		public static void print(object message) { Debug.Log(message); }
 	}
 
-	public class ScriptableObject : Object
-	{
-		public static T CreateInstance<T>() where T : ScriptableObject, new() { return new T(); }
-	}
+	public class ScriptableObject : Object { }
 
 	public class YieldInstruction { }
 	public sealed class Coroutine : YieldInstruction

@@ -2,13 +2,11 @@
 namespace UnityEngine
 {
 	public class Sprite : Object { }
-	public class Texture : Object { }
 
 	public class Material : Object
 	{
 		public System.Collections.Generic.Dictionary<string, Vector2> textureOffsets = new System.Collections.Generic.Dictionary<string, Vector2>();
 		public void SetTextureOffset(string propertyName, Vector2 offset) { textureOffsets[propertyName] = offset; }
-		public Vector2 GetTextureOffset(string propertyName) { Vector2 v; textureOffsets.TryGetValue(propertyName, out v); return v; }
 	}
 
 	public class Renderer : Component
@@ -26,7 +24,6 @@ namespace UnityEngine
 	public class SpriteRenderer : Renderer
 	{
 		public Sprite sprite;
-		public Color color = Color.white;
 	}
 
 	/// <summary>正投影カメラ。ビューポートは左下 (0,0) 右上 (1,1)</summary>

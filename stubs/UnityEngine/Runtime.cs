@@ -14,8 +14,6 @@ namespace UnityEngine
 		public static float unscaledDeltaTime { get; internal set; }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
 		public static float timeScale { get; set; } = 1f;
-		public static float realtimeSinceStartup { get { return (float)EngineDriver.realTime; } }
-		public static int frameCount { get { return EngineDriver.frame; } }
 	}
 
 	public static class Debug
@@ -25,7 +23,7 @@ namespace UnityEngine
 		public static void LogError(object message) { Console.WriteLine("[error] " + message); }
 	}
 
-	public enum RuntimePlatform { OSXEditor, WindowsEditor, IPhonePlayer, Android, LinuxPlayer }
+	public enum RuntimePlatform { IPhonePlayer, Android, LinuxPlayer }
 
 	public static class Application
 	{
