@@ -50,6 +50,13 @@ public class EventDelegate
 	public delegate void Callback();
 	Callback mCallback;
 
+	/// <summary>Instantiate の複製用: 呼び先が複製されたなら複製のほうを呼ぶ</summary>
+	internal EventDelegate Copy(IDictionary<object, object> map)
+	{
+		object to;
+		return mCallback.Target != null && map.TryGetValue(mCallback.Target, out to) ? new EventDelegate { mCallback = (Callback)System.Delegate.CreateDelegate(typeof(Callback), to, mCallback.Method) } : this;
+	}
+
 	public static void Set(List<EventDelegate> list, Callback callback) { list.Clear(); Add(list, callback); }
 	public static void Add(List<EventDelegate> list, Callback callback) { list.Add(new EventDelegate { mCallback = callback }); }
 	public static void Execute(List<EventDelegate> list)

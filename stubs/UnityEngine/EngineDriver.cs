@@ -334,6 +334,7 @@ namespace UnityEngine
 		{
 			object m;
 			if (v is Object && map.TryGetValue(v, out m)) return m;
+			if (v is EventDelegate d) return d.Copy(map);
 			if (v is Array a)
 			{
 				var copy = (Array)a.Clone();
