@@ -19,6 +19,7 @@ public static partial class Host
 	public static void Boot(string scene)
 	{
 		EngineDriver.Reset();
+		EngineDriver.RegisterScene("TitleScene", BuildTitleScene);
 		EngineDriver.RegisterScene("ChangeMainScene", BuildChangeMainScene);
 		EngineDriver.Build(BuildPersistent);
 		EngineDriver.LoadScene(scene);

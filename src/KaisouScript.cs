@@ -110,9 +110,9 @@ public class KaisouScript : MonoBehaviour {
     //章の選択を押したとき　
     public void SelectShou(EN_SHOU_KIND shou_kind)
     {
-        // EN_SHOUROKU skips the title list and opens the story view directly with -1. Every other
+        // ARASUJI skips the title list and opens the story view directly with -1. Every other
         // chapter shows its title list first.
-        if (shou_kind == EN_SHOU_KIND.EN_SHOUROKU)
+        if (shou_kind == EN_SHOU_KIND.ARASUJI)
         {
             StoryViewObj.SetActive(true);
             ShouDialogObj.SetActive(false);

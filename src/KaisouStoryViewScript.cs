@@ -111,7 +111,7 @@ public class KaisouStoryViewScript : MonoBehaviour {
 	}
 
 	//次ステージに進めるノーを出す
-	private int ReqLimitNo()
+	public int ReqLimitNo()
 	{
 		int kind_no = SingletonMonoBehaviour<PlayerDataManagerScript>.Instance.GameData.StageClearNo;
 

@@ -33,6 +33,7 @@ public class SoundTests : World
 	{
 		Boot("TitleScene");
 		SoundManager sm = SoundManager.Instance;
+		sm.StopBGM();	// タイトルの BGM
 		sm.PlaySE_Loop(EN_SE_SYSTEM.SE_LASER);
 		sm.PlaySE_Loop(EN_SE_SYSTEM.SE_BOM);
 		AudioSource loop = Sources.Single(s => s.isPlaying);
@@ -53,6 +54,7 @@ public class SoundTests : World
 	{
 		Boot("TitleScene");
 		SoundManager sm = SoundManager.Instance;
+		sm.StopBGM();	// タイトルの BGM
 		Assert.Equal(9, Sources.Length);
 		sm.SoundMute(true);
 		Assert.All(Sources, s => Assert.True(s.mute));
