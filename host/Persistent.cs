@@ -13,5 +13,6 @@ public static partial class Host
 		sound.SE_System = Array.ConvertAll(Enum.GetNames(typeof(EN_SE_SYSTEM)), n => AudioClip.Create(n, 44100 / 2, 1, 44100, false));
 		Obj("GTextData").AddComponent<GTextDataScript>();
 		Obj("ShareManager").AddComponent<ShareManagerScript>();
+		Obj("AdManager").AddComponent<AdManager>();
 	}
 }

@@ -20,6 +20,7 @@ public static partial class Host
 	{
 		EngineDriver.Reset();
 		EngineDriver.RegisterScene("ChangeMainScene", BuildChangeMainScene);
+		EngineDriver.RegisterScene("ResultScene", BuildResultScene);
 		EngineDriver.Build(BuildPersistent);
 		EngineDriver.LoadScene(scene);
 	}
@@ -35,7 +36,7 @@ public static partial class Host
 				EngineDriver.Run(float.Parse(w[1], CultureInfo.InvariantCulture));
 				break;
 			case "tap":
-				GameObject go = GameObject.Find(w[1]);
+				GameObject go = Tapped(w[1]);
 				if (go == null) Console.WriteLine("no active object " + w[1]);
 				else if (w.Length > 3) go.SendMessage(w[2], int.Parse(w[3]));
 				else go.SendMessage(w[2]);
@@ -60,6 +61,14 @@ public static partial class Host
 			if (w is UILabel l) Console.WriteLine(PathOf(w.transform) + ": " + l.text.Replace("\n", "\\n"));
 			else if (w is UISprite s) Console.WriteLine(PathOf(w.transform) + ": [" + s.spriteName + "]");
 		}
+	}
+
+	/// <summary>名前 name のアクティブなオブジェクト。"NAME#N" は同じ名前のもののうち作った順で N 番目（0 から）</summary>
+	static GameObject Tapped(string name)
+	{
+		int i = name.LastIndexOf('#');
+		if (i < 0) return GameObject.Find(name);
+		return UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.name == name.Substring(0, i)).Select(t => t.gameObject).ElementAtOrDefault(int.Parse(name.Substring(i + 1)));
 	}
 
 	static string PathOf(Transform t) { return t.parent == null ? "/" + t.name : PathOf(t.parent) + "/" + t.name; }

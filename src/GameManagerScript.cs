@@ -1,4 +1,5 @@
 using UnityEngine;
+using NCMB;
 
 /// <summary>
 /// シーンをまたいで残るゲーム全体の管理。Deb_ で始まるフラグはインスペクタで立てる開発用の上書きで、
@@ -41,5 +42,44 @@ public class GameManagerScript : SingletonMonoBehaviour<GameManagerScript> {
 		} else {
 			DontDestroyOnLoad (this);
 		}
+	}
+
+	//ネットにつながっているか
+	public bool CheckNetwork()
+	{
+		return Application.internetReachability != NetworkReachability.NotReachable;
+	}
+
+	/// <summary>
+	/// clear_no が届いたモードのバッジ（15 ステージで 1 章: 1 章 hard, 2 章 expert, 3 章から endless）。通常モードは出さない
+	/// </summary>
+	public void SetModeBadgeSprite(UISprite sprite, int clear_no)
+	{
+		int mode_num = clear_no / 15;
+		sprite.enabled = mode_num > 0;
+		sprite.spriteName = mode_num == 1 ? "badge_hard" : mode_num == 2 ? "badge_expert" : "badge_endless";
+	}
+
+	/// <summary>
+	/// スコアをランキングに送り、それより上のスコアの数から順位を出して GameData.Ranking に入れ、RankingKousin で知らせる
+	/// </summary>
+	public void SendRank(long score)
+	{
+		NCMBObject record = new NCMBObject("Ranking");
+		record["score"] = score;
+		record.SaveAsync((NCMBException save_error) => {
+			if (save_error != null) {
+				Debug.LogWarning("ランキング送信失敗: " + save_error.Message);
+				return;
+			}
+			NCMBQuery<NCMBObject>.GetQuery("Ranking").WhereGreaterThan("score", score).CountAsync((int count, NCMBException count_error) => {
+				if (count_error != null) {
+					Debug.LogWarning("順位取得失敗: " + count_error.Message);
+					return;
+				}
+				PlayerDataManagerScript.Instance.GameData.Ranking = count + 1;
+				PlayerDataManagerScript.Instance.RankingKousin = true;
+			});
+		});
 	}
 }

@@ -228,9 +228,10 @@ public class PowerUpScript : MonoBehaviour {
 	public void GunDamagePowerUpButton(){
 		int iLv = PDataMSc.GameData.GunDamageLv;
 		decimal iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].GunDamagePoint;
-		// Repeats the affordability check from the labels, so a press on a greyed row does
-		// nothing.
+		// Repeats the affordability check from the labels, so a press on a greyed row buys
+		// nothing; when points are short the row shows so.
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
+			if (iUpCap != -1) PowerViewSc[0].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -255,6 +256,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.GunKankakuLv;
 		decimal iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].GunKankakuPoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
+			if (iUpCap != -1) PowerViewSc[1].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -274,6 +276,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.MGunDamageLv;
 		long iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].MGunDamagePoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
+			if (iUpCap != -1) PowerViewSc[2].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -294,6 +297,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.MGunTamaLv;
 		long iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].MGunTamaPoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
+			if (iUpCap != -1) PowerViewSc[3].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -314,6 +318,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.RGunDamageLv;
 		long iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].RGunDamagePoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
+			if (iUpCap != -1) PowerViewSc[4].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -334,6 +339,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.RGunTamaLv;
 		long iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].RGunTamaPoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
+			if (iUpCap != -1) PowerViewSc[5].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -354,6 +360,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.HpLv;
 		long iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].HpNumPoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
+			if (iUpCap != -1) PowerViewSc[7].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -374,6 +381,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.JumpLv;
 		long iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].JumpNumPoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
+			if (iUpCap != -1) PowerViewSc[6].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -394,6 +402,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.LuckLv;
 		long iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].LuckPoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
+			if (iUpCap != -1) PowerViewSc[8].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 

@@ -40,7 +40,7 @@ public class SkinSoubiScript : MonoBehaviour {
 	{
 		Entity_SkinData.Param eskin = PDataMSc.ExSkinData.param[(int)SkinKind];
 
-		if (PDataMSc.GameData.SkinTicket >= eskin.UseItemNum) {
+		if ((long)PDataMSc.GameData.SkinTicket >= eskin.UseItemNum) {
 			SingletonMonoBehaviour<SoundManager>.Instance.PlaySE (EN_SE_SYSTEM.SE_POWERUP, false);
 			PDataMSc.ChangeSkinTicket (-(eskin.UseItemNum));
 			PDataMSc.GameData.SkinItems [(int)SkinKind] = PDataMSc.GameData.SkinItems [(int)SkinKind] + 1;
@@ -174,7 +174,7 @@ public class SkinSoubiScript : MonoBehaviour {
 					
 					// Short on tickets: the up icon is faded to alpha 0.3 and the cost turns red,
 					// but the button is not disabled. UpButtonOn checks the count again.
-					if (PDataMSc.GameData.SkinTicket < eskin.UseItemNum) {
+					if ((long)PDataMSc.GameData.SkinTicket < eskin.UseItemNum) {
 						Color orgc = new Color (1.0f, 1.0f, 1.0f);
 						orgc = UpIconSprite.color;
 						orgc.a = 0.3f;

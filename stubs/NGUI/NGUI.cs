@@ -56,6 +56,14 @@ public class EventDelegate
 	{
 		foreach (EventDelegate d in list.ToArray()) d.mCallback();
 	}
+
+	/// <summary>Instantiate の写し: 呼び先が複製されたなら複製のほうを呼ぶ（NGUI は呼び先をオブジェクトとメソッド名で持つ）</summary>
+	internal EventDelegate Copy(System.Func<object, object> map)
+	{
+		object target = map(mCallback.Target);
+		if (target == mCallback.Target) return this;
+		return new EventDelegate { mCallback = (Callback)System.Delegate.CreateDelegate(typeof(Callback), target, mCallback.Method) };
+	}
 }
 
 /// <summary>有効になると from から to へ duration 秒で進み（PlayReverse で逆向き）、端に着いたら onFinished を呼んで止まる</summary>

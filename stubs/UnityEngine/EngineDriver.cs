@@ -118,6 +118,7 @@ namespace UnityEngine
 			deferDepth = 0; loading = null; nextScene = null; SceneName = null; PhysicsStep = null;
 			frame = 0; realTime = 0; fixedTime = 0;
 			Time.time = 0; Time.timeScale = 1f; Time.deltaTime = 0;
+			Application.frameRate = 60;
 			LayerNames = new string[32];
 		}
 
@@ -334,6 +335,7 @@ namespace UnityEngine
 		{
 			object m;
 			if (v is Object && map.TryGetValue(v, out m)) return m;
+			if (v is EventDelegate e) return e.Copy(x => x != null && map.TryGetValue(x, out object y) ? y : x);
 			if (v is Array a)
 			{
 				var copy = (Array)a.Clone();

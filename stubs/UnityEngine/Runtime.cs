@@ -24,12 +24,15 @@ namespace UnityEngine
 	}
 
 	public enum RuntimePlatform { IPhonePlayer, Android, LinuxPlayer }
+	public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
 	public static class Application
 	{
 		internal static int frameRate = 60;
 		public static int targetFrameRate { get { return frameRate; } set { frameRate = value; } }
 		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
+		/// <summary>この端末はいつもつながっている</summary>
+		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
 		/// <summary>環境変数 GAME_DATA_DIR のフォルダ、なければ ./savedata（使うときに作る）</summary>
 		public static string persistentDataPath
 		{
