@@ -82,7 +82,6 @@ public static partial class Host
 
 		GameObject drop = Prefab("SkinDropDialog");
 		var d = drop.AddComponent<SkinDropDialogScript>();
-		Label("Title", drop, "スキンを手に入れた！");
 		d.SkinViewObj = new GameObject[5];
 		d.SkinSprite = new UISprite[5];
 		d.NewSpriteObj = new GameObject[5];
