@@ -118,6 +118,7 @@ namespace UnityEngine
 			deferDepth = 0; loading = null; nextScene = null; SceneName = null; PhysicsStep = null;
 			frame = 0; realTime = 0; fixedTime = 0;
 			Time.time = 0; Time.timeScale = 1f; Time.deltaTime = 0;
+			Application.frameRate = 60;
 			LayerNames = new string[32];
 		}
 
