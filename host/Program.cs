@@ -21,12 +21,13 @@ public static partial class Host
 		EngineDriver.Reset();
 		EngineDriver.RegisterScene("TitleScene", BuildTitleScene);
 		EngineDriver.RegisterScene("ChangeMainScene", BuildChangeMainScene);
+		EngineDriver.RegisterScene("MainScene", BuildMainScene);
 		EngineDriver.RegisterScene("ResultScene", BuildResultScene);
 		EngineDriver.Build(BuildPersistent);
 		EngineDriver.LoadScene(scene);
 	}
 
-	/// <summary>wait 秒 / tap オブジェクト メソッド [整数] / show / quit。quit なら false</summary>
+	/// <summary>wait 秒 / tap オブジェクト メソッド [整数] / press [高さ] / release / show / quit。quit なら false</summary>
 	public static bool Command(string line)
 	{
 		string[] w = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
@@ -42,13 +43,20 @@ public static partial class Host
 				else if (w.Length > 3) go.SendMessage(w[2], int.Parse(w[3]));
 				else go.SendMessage(w[2]);
 				break;
+			case "press":
+			case "release":
+				TouchGamenScript touch = UnityEngine.Object.FindObjectOfType<TouchGamenScript>();
+				if (touch == null) { Console.WriteLine("no touch area"); break; }
+				if (w.Length > 1) UICamera.lastWorldPosition = new Vector3(0, float.Parse(w[1], CultureInfo.InvariantCulture), 0);
+				touch.SendMessage("OnPress", w[0] == "press");
+				break;
 			case "show":
 				Show();
 				break;
 			case "quit":
 				return false;
 			default:
-				Console.WriteLine("commands: wait SECONDS | tap OBJECT METHOD [INT] | show | quit");
+				Console.WriteLine("commands: wait SECONDS | tap OBJECT METHOD [INT] | press [Y] | release | show | quit");
 				break;
 		}
 		return true;

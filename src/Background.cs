@@ -30,7 +30,7 @@ public class Background : MonoBehaviour
 		// With no LevelManager a fixed multiplier of 10 stands in for the level speed.
 		if(LevelManager.Instance != null)
 		{
-			if(RunGameManager.Instance.NowStageKind == EN_STAGE_KIND.MAINGAME)
+			if(RunGameManager.Instance.NowStageKind == EN_STAGE_KIND.GROUND)
 			{
 				addspeed = ParallaxSpeed * LevelManager.Instance.Speed;
 			}else{

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections;
-using Library_SpriteStudio;
+using static Library_SpriteStudio;
 using MoreMountains.InfiniteRunnerEngine;
 
 public class SSAnimeControllerScript : MonoBehaviour {
@@ -253,7 +253,7 @@ public class SSAnimeControllerScript : MonoBehaviour {
 	}
 	public void RL_TamaViewOnOff(bool flg){
 		// The part is hidden when flg is false.
-		SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.RL_TAMA],!flg);
+		SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.RPG_BULLET],!flg);
 	}
 	private void SetAnimeHair(){
 		EN_SKIN_KIND hkind = SingletonMonoBehaviour<PlayerDataManagerScript>.Instance.GameData.SoubiSkin[(int)EN_PARTS_KIND.EN_HAIR];
@@ -262,19 +262,19 @@ public class SSAnimeControllerScript : MonoBehaviour {
 			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_SHORT],false,true);
 			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_TWIN],true,true);
 			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_LONG],true,true);
-			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_ponite],true,true);
+			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_PONITE],true,true);
 		}else if(hkind == EN_SKIN_KIND.EN_TWIN_TAIL){
 			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_TWIN],false,true);
 			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_SHORT],true,true);
 			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_LONG],true,true);
-			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_ponite],true,true);
+			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_PONITE],true,true);
 		}else if(hkind == EN_SKIN_KIND.EN_LONG_HAIR){
 			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_LONG],false,true);
 			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_SHORT],true,true);
 			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_TWIN],true,true);
-			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_ponite],true,true);
+			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_PONITE],true,true);
 		}else{
-			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_ponite],false,true);
+			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_PONITE],false,true);
 			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_SHORT],true,true);
 			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_TWIN],true,true);
 			SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.HAIR_LONG],true,true);
@@ -286,7 +286,7 @@ public class SSAnimeControllerScript : MonoBehaviour {
 	/// </summary>
 	private void SetAnimeParts(EN_PARTS_KIND parts,EN_ANIME_PARTS a_parts1){
 		EN_SKIN_KIND skind = SingletonMonoBehaviour<PlayerDataManagerScript>.Instance.GameData.SoubiSkin[(int)parts];
-		if(skind == EN_SKIN_KIND.NON){
+		if(skind == EN_SKIN_KIND.EN_NON_SKIN){
 			//なにかの理由でスキン指定（スキン無し）になっている場合にRETURN
 			SSRoot.HideSetForce(AnimePartsID[(int)a_parts1],true);
 			// Ears are set through the left part, and the right one always follows it.
@@ -295,7 +295,7 @@ public class SSAnimeControllerScript : MonoBehaviour {
 			}
 			// The ahoge hair tuft shows only when no hat is worn.
 			if(parts == EN_PARTS_KIND.EN_HAT){
-				SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.ahoge],false);
+				SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.AHOGE],false);
 			}
 			return;
 		}else{
@@ -306,7 +306,7 @@ public class SSAnimeControllerScript : MonoBehaviour {
 				SSRoot.CellChange( AnimePartsID[(int)EN_ANIME_PARTS.EAR_RIGHT], 0, AnimeCellID[(int)SingletonMonoBehaviour<PlayerDataManagerScript>.Instance.ExSkinData.param[(int)skind].AnimeCellKind], false );
 			}
 			if(parts == EN_PARTS_KIND.EN_HAT){
-				SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.ahoge],true);
+				SSRoot.HideSetForce(AnimePartsID[(int)EN_ANIME_PARTS.AHOGE],true);
 			}
 		}
 	}

@@ -1,4 +1,5 @@
 using UnityEngine;
+using MoreMountains.InfiniteRunnerEngine;
 
 public class SetItemObjScript : MonoBehaviour {
 	public EN_ITEM_KIND ItemKind;
@@ -34,7 +35,7 @@ public class SetItemObjScript : MonoBehaviour {
 						tobj.transform.localPosition = Vector3.zero;
 					}
 				}
-			}else if(ItemKind == EN_ITEM_KIND.RGUN || ItemKind == EN_ITEM_KIND.NON){
+			}else if(ItemKind == EN_ITEM_KIND.RGUN || ItemKind == EN_ITEM_KIND.MGUN){
 				//ロケランもしくはおにぎり
 				int itemNo = 0;
 				int poolNo;

@@ -647,7 +647,7 @@ public class TekiScript : MonoBehaviour
         // animation.
         AnimationOnOff(true, 100.0f);
 
-        if(TekiType == EN_TEKI_TYPE.NORMAL || TekiType == EN_TEKI_TYPE.TYUUBOSS || TekiType == EN_TEKI_TYPE.BOSS_NON_HOUSHUU)
+        if(TekiType == EN_TEKI_TYPE.ZAKO || TekiType == EN_TEKI_TYPE.TYUUBOSS || TekiType == EN_TEKI_TYPE.BOSS_NON_HOUSHUU)
         {
             SoundManager.Instance.PlaySE(EN_SE_SYSTEM.SE_DIE, false);
         }

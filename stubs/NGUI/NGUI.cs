@@ -3,6 +3,12 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using UnityEngine;
 
+/// <summary>タッチ: lastWorldPosition は最後に触った点（ホストがゲームの世界の座標で渡す）</summary>
+public class UICamera : MonoBehaviour
+{
+	public static Vector3 lastWorldPosition;
+}
+
 public class UIWidget : MonoBehaviour
 {
 	public Color color = Color.white;

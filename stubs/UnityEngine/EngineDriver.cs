@@ -21,7 +21,6 @@ namespace UnityEngine
 		static float fixedTime;
 		internal static int frame;
 		internal static double realTime;
-		internal static event Action PhysicsStep;
 
 		/// <summary>LayerMask.NameToLayer が引くレイヤー名の表（ホストが埋める）</summary>
 		public static string[] LayerNames = new string[32];
@@ -86,9 +85,11 @@ namespace UnityEngine
 			while (fixedTime >= Time.fixedDeltaTime)
 			{
 				fixedTime -= Time.fixedDeltaTime;
+				Time.deltaTime = Time.fixedDeltaTime;	// FixedUpdate の中では固定の刻み
 				Message("FixedUpdate");
-				PhysicsStep?.Invoke();
+				Physics2D.Step(Time.fixedDeltaTime);
 			}
+			Time.deltaTime = dt * Time.timeScale;
 			Message("Update");
 			StepCoroutines(false);
 			Message("LateUpdate");
@@ -115,7 +116,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in objects) { go.alive = false; foreach (Component c in go.comps) c.alive = false; }
 			objects.Clear(); coroutines.Clear(); destroys.Clear(); pending.Clear(); builders.Clear();
-			deferDepth = 0; loading = null; nextScene = null; SceneName = null; PhysicsStep = null;
+			deferDepth = 0; loading = null; nextScene = null; SceneName = null; Physics2D.Reset(); Random.Reset();
 			frame = 0; realTime = 0; fixedTime = 0;
 			Time.time = 0; Time.timeScale = 1f; Time.deltaTime = 0;
 			Application.frameRate = 60;

@@ -125,6 +125,9 @@ namespace UnityEngine
 		public static float Sin(float f) { return (float)Math.Sin(f); }
 		public static float Cos(float f) { return (float)Math.Cos(f); }
 		public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
+		public static float Abs(float f) { return Math.Abs(f); }
+		public static int Min(int a, int b) { return Math.Min(a, b); }
+		public static float Clamp(float f, float min, float max) { return f < min ? min : f > max ? max : f; }
 		public static float Clamp01(float f) { return f < 0 ? 0 : f > 1 ? 1 : f; }
 		public static float Repeat(float t, float length) { return Math.Clamp(t - (float)Math.Floor(t / length) * length, 0f, length); }
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
@@ -132,7 +135,9 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static readonly System.Random rnd = new System.Random();
+		static System.Random rnd = new System.Random();
+		/// <summary>世界を作り直すたびに同じ並びから（テストがくりかえせるように）</summary>
+		internal static void Reset() { rnd = new System.Random(0); }
 		/// <summary>int は max を含まない</summary>
 		public static int Range(int min, int max) { return max <= min ? min : rnd.Next(min, max); }
 		/// <summary>float は max を含む</summary>

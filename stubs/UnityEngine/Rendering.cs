@@ -43,10 +43,12 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>Emit してから duration のあいだ isPlaying</summary>
+	/// <summary>Emit してから（playOnAwake なら有効になってから）duration のあいだ isPlaying</summary>
 	public class ParticleSystem : Component
 	{
 		public float duration = 1f;
+		public bool playOnAwake = true;
+		void OnEnable() { if (playOnAwake) Play(); }
 		float until = -1;
 		public bool isPlaying { get { return Time.time < until; } }
 		public void Play() { until = Time.time + duration; }

@@ -1,0 +1,305 @@
+using System.Collections.Generic;
+using System.Linq;
+using MoreMountains.InfiniteRunnerEngine;
+using UnityEngine;
+
+public static partial class Host
+{
+	const int GroundLayer = 8, TekiLayer = 11, ItemLayer = 12, PlayerLayer = 13;
+
+	/// <summary>
+	/// ラン: カメラ、UI、プレイヤーの元、15 ステージ（陸・陸・水・陸・空のくりかえし、それぞれザコのウェーブとボスのウェーブ）、
+	/// 地面の元（平ら、ジャンプ台とハートと武器、落ちる床の穴、水の底、空）、アイテムのプール
+	/// </summary>
+	static void BuildMainScene()
+	{
+		string[] layers = EngineDriver.LayerNames;
+		layers[5] = "UI"; layers[GroundLayer] = "Ground"; layers[9] = "BlockLayer"; layers[10] = "TamaYukaLayer";
+		layers[TekiLayer] = "Teki"; layers[ItemLayer] = "Item"; layers[PlayerLayer] = "Player"; layers[14] = "PlayerMuteki";
+
+		Camera cam = Obj("Main Camera").AddComponent<Camera>();
+		cam.transform.position = new Vector3(2, -1, -10);
+		GameObject ui = Obj("UI Root");
+		GameObject uiCam = Obj("Camera", ui);
+		uiCam.layer = 5;
+		uiCam.AddComponent<Camera>().orthographicSize = 1f;
+		Obj("TouchGamen", uiCam).AddComponent<TouchGamenScript>();
+		GameObject view = Obj("View");
+		Anime(Obj("jump", Obj("SecondJumpObj", view)), new[] { "jump" });
+
+		LevelManager level = Obj("LevelManager").AddComponent<LevelManager>();
+		level.DeathBounds = new Bounds(new Vector3(2, -1, 0), new Vector3(6.6f, 12, 0));
+
+		BGImageManagerScript bg = Obj("Background").AddComponent<BGImageManagerScript>();
+		bg.Backgrounds = new[] { "Back", "Deco" }.Select(n => Obj(n, bg.gameObject).AddComponent<Background>()).ToArray();
+		bg.ParallaxSpeed = new[] { 0.1f, 0.3f };
+		bg.BGMeshRenderer = bg.Backgrounds.Select(b => b.gameObject.AddComponent<MeshRenderer>()).ToArray();
+		bg.BackColorMeshRenderer = Obj("BackColor", bg.gameObject).AddComponent<MeshRenderer>();
+
+		StageControllerScript stage = Obj("Stage").AddComponent<StageControllerScript>();
+		stage.MainCamera = cam;
+		stage.ViewCamera = new Camera[0];
+		GameObject[] groundBase = { Ground("Ground1", 36, new[] { 0f, 36 }, null, 0, 0, EN_ITEM_KIND.COIN_SILVER, 12, EN_ITEM_KIND.COIN_GOLD, 14, EN_ITEM_KIND.COIN_BRONZE, 16),
+			Ground("Ground2", 12, new[] { 0f, 12 }, null, 4, 11, EN_ITEM_KIND.MGUN, 2, EN_ITEM_KIND.RGUN, 9),
+			Ground("Ground3", 12, new[] { 0f, 4, 6, 12 }, new[] { 4f, 6 }, 0, 0) };
+		GameObject[] waterBase = { Ground("Water1", 24, new[] { 0f, 24 }, null, 0, 0, EN_ITEM_KIND.COIN_SILVER, 6, EN_ITEM_KIND.COIN_GOLD, 12),
+			Ground("Water2", 24, new[] { 0f, 24 }, null, 0, 0, EN_ITEM_KIND.COIN_SILVER, 6) };
+		GameObject[] skyBase = { Ground("Sky1", 24, new float[0], null, 0, 0, EN_ITEM_KIND.COIN_SILVER, 6, EN_ITEM_KIND.COIN_GOLD, 12),
+			Ground("Sky2", 24, new float[0], null, 0, 0, EN_ITEM_KIND.COIN_SILVER, 6) };
+		Sprite[] groundSprites = { new Sprite(), new Sprite(), new Sprite() };
+		GameObject tama = TekiTama();
+		stage.StageDatas = new StageDataClass[15];
+		for (int i = 0; i < stage.StageDatas.Length; i++)
+		{
+			EN_STAGE_KIND kind = i % 5 == 2 ? EN_STAGE_KIND.WATER : i % 5 == 4 ? EN_STAGE_KIND.SKY : EN_STAGE_KIND.GROUND;
+			GameObject[] waves = {
+				Wave(stage.gameObject, "Wave" + i + "-0", Teki("Zako", EN_TEKI_TYPE.ZAKO, "20", 0.5f, new Vector3(5, -2.5f, 0), tama), Teki("Zako", EN_TEKI_TYPE.ZAKO, "20", 0.5f, new Vector3(5, 0.5f, 0), tama)),
+				Wave(stage.gameObject, "Wave" + i + "-1", Teki("Boss", EN_TEKI_TYPE.BOSS_END, "100", 1.5f, new Vector3(6, -1.5f, 0), tama)) };
+			stage.StageDatas[i] = new StageDataClass {
+				RunScore = 1, BossScore = 100, BackMaterial = new Material(), DecoMaterial = new Material(), BackColorMaterial = new Material(),
+				Ground_Sprite = groundSprites, WaveObj = waves, StageKind = kind,
+				GroundBase = kind == EN_STAGE_KIND.WATER ? waterBase : kind == EN_STAGE_KIND.SKY ? skyBase : groundBase,
+				BossSc = waves[1].GetComponent<WaveObjScript>().TekiObj[0].GetComponent<TekiScript>() };
+		}
+
+		RunGameManager run = Obj("RunGameManager").AddComponent<RunGameManager>();
+		run.StageCtlSc = stage;
+		run.BGImageMSc = bg;
+		run.MultiPooler = Obj("GroundPool", run.gameObject).AddComponent<MultipleObjectPooler>();
+		GameObject hit = Particle("HitParticle");
+		hit.AddComponent<MovingObject>();
+		GameObject[] pooled = { Particle("WaterParticle"), hit, Particle("CoinGetParticle"), Item("CoinBronze", "CoinItemTag", EN_COIN_KIND.EN_BRONZE),
+			Item("CoinSilver", "CoinItemTag", EN_COIN_KIND.EN_SILVER), Item("CoinGold", "CoinItemTag", EN_COIN_KIND.EN_GOLD),
+			Item("MGunItem", "GunItemTag", null), Item("RGunItem", "RGunItemTag", null) };
+		run.PlayerPoolObj = pooled.Select(p => {
+			SimpleObjectPooler pool = Obj("Pool" + p.name, run.gameObject).AddComponent<SimpleObjectPooler>();
+			pool.GameObjectToPool = p;
+			return pool;
+		}).ToArray();
+		run.PrePlayerObj = Player();
+		run.PlayerStartPos = new Vector3(0, -3, 0);
+		run.PreTekiEndParticleObj = Particle("TekiEndParticle");
+		run.PreBossEndParticleObj = Particle("BossEndParticle");
+		run.PreKireruParticle = Particle("KireruParticle");
+		run.PreCutInObj = CutIn();
+		GameObject takara = Prefab("Takara");
+		Spr("TakaraImage", takara, "takara");
+		takara.AddComponent<TakaraScript>().PreTakaraParticle = Particle("TakaraParticle");
+		run.PreTakaraObj = takara;
+		run.SkyClipUpObj = Obj("SkyClipUp", run.gameObject);
+		run.SkyClipDownObj = Obj("SkyClipDown", run.gameObject);
+	}
+
+	// SpriteStudio の元: パーツとセルと、アニメーション（名前、30 フレーム、ユーザーデータ）
+	static Script_SpriteStudio_Root Anime(GameObject go, string[] animes, Dictionary<string, Dictionary<int, int>> userData = null, string[] parts = null, string[] cells = null)
+	{
+		var root = go.AddComponent<Script_SpriteStudio_Root>();
+		root.Animations = animes.Select(n => new Script_SpriteStudio_Root.Animation { Name = n, Frames = 30,
+			UserData = userData != null && userData.ContainsKey(n) ? userData[n] : new Dictionary<int, int>() }).ToArray();
+		root.PartsNames = parts ?? new[] { "root" };
+		if (cells != null) root.DataCellMap.ListCellMap[0].CellNames = cells;
+		return root;
+	}
+
+	static GameObject Particle(string name)
+	{
+		GameObject go = Prefab(name);
+		go.AddComponent<NonActiveTimeScript>().ParticleSys = new[] { go.AddComponent<ParticleSystem>() };
+		go.GetComponent<ParticleSystem>().duration = 0.5f;
+		return go;
+	}
+
+	static T Box<T>(GameObject go, int layer, Vector2 center, Vector2 size, bool trigger) where T : Collider2D
+	{
+		go.layer = layer;
+		go.transform.localPosition = center;
+		T c = go.AddComponent<T>();
+		c.isTrigger = trigger;
+		if (c is BoxCollider2D b) b.size = size; else if (c is CircleCollider2D r) r.radius = size.x / 2;
+		go.AddComponent<SpriteRenderer>().size = size;
+		return c;
+	}
+
+	// 拾うもの: コイン（種類あり）か武器
+	static GameObject Item(string name, string tag, EN_COIN_KIND? coin)
+	{
+		GameObject go = Prefab(name);
+		go.tag = tag;
+		Box<CircleCollider2D>(go, ItemLayer, Vector2.zero, new Vector2(0.5f, 0.5f), true);
+		if (coin != null) go.AddComponent<CoinItemScript>().CoinKind = coin.Value;
+		go.AddComponent<LeftMoveNonActiveScript>();
+		return go;
+	}
+
+	/// <summary>地面の元: 左端を 0 として幅 width、床の区間 floors（上面 y -3）、落ちる床、ジャンプ台（x が 0 ならなし）、ハート、アイテムの置き場</summary>
+	static GameObject Ground(string name, float width, float[] floors, float[] fall, float pad, float heart, params object[] items)
+	{
+		GameObject go = Prefab(name);
+		go.AddComponent<MovingObject>();
+		GroundPatternScript pattern = go.AddComponent<GroundPatternScript>();
+		pattern.OnRandom = 1f;
+		Obj("Area", go).AddComponent<SpriteRenderer>().size = new Vector3(width, 10, 0);
+		go.transform.GetChild(0).localPosition = new Vector3(width / 2, 0, 0);
+		for (int i = 0; i < floors.Length; i += 2)
+		{
+			GameObject floor = Obj("Ground", go);
+			floor.tag = "GroundSpriteTag";
+			floor.AddComponent<GroundObjScript>().GroundKind = EN_GROUND_KIND.CENTER;
+			Box<BoxCollider2D>(floor, GroundLayer, new Vector2((floors[i] + floors[i + 1]) / 2, -3.5f), new Vector2(floors[i + 1] - floors[i], 1), false);
+		}
+		pattern.FallYukaObj = new GameObject[fall == null ? 0 : 1];
+		if (fall != null)
+		{
+			GameObject yuka = Obj("FallYuka", go);
+			Box<BoxCollider2D>(yuka, GroundLayer, new Vector2((fall[0] + fall[1]) / 2, -3.5f), new Vector2(fall[1] - fall[0], 1), false);
+			yuka.AddComponent<Rigidbody2D>().isKinematic = true;
+			yuka.AddComponent<YukaFallScript>();
+			pattern.FallYukaObj[0] = yuka;
+		}
+		if (pad > 0)
+		{
+			GameObject dai = Obj("JumpDai", go);
+			Box<BoxCollider2D>(dai, ItemLayer, new Vector2(pad, -2.85f), new Vector2(1, 0.3f), true);
+			JumpDaiScript jd = dai.AddComponent<JumpDaiScript>();
+			jd.SSRoot = Anime(dai, new[] { "jump" });
+			jd.JumpAnimeName = "jump";
+		}
+		if (heart > 0)
+		{
+			GameObject h = Obj("Heart", go);
+			h.tag = "HeartTag";
+			Box<CircleCollider2D>(h, ItemLayer, new Vector2(heart, -2.5f), new Vector2(0.5f, 0.5f), true);
+		}
+		pattern.ItemObj = new GameObject[items.Length / 2];
+		for (int i = 0; i < items.Length; i += 2)
+		{
+			GameObject holder = Obj("Item", go);
+			holder.transform.localPosition = new Vector3((int)items[i + 1], -2.5f, 0);
+			holder.AddComponent<SetItemObjScript>().ItemKind = (EN_ITEM_KIND)items[i];
+			pattern.ItemObj[i / 2] = holder;
+		}
+		return go;
+	}
+
+	static GameObject Player()
+	{
+		GameObject go = Prefab("Player");
+		go.tag = "Player";
+		go.layer = PlayerLayer;
+		go.AddComponent<Rigidbody2D>();
+		go.AddComponent<BoxCollider2D>();
+		CircleCollider2D foot = go.AddComponent<CircleCollider2D>();
+		foot.offset = new Vector2(0.05f, 0.25f);
+		foot.radius = 0.25f;
+		go.AddComponent<RigidbodyInterface>();
+		var ss = go.AddComponent<SSAnimeControllerScript>();
+		var animes = new List<string>();
+		var userData = new Dictionary<string, Dictionary<int, int>>();
+		foreach (string action in new[] { "Atk", "Die", "Hit", "JumpStart", "JumpStart2", "JumpFall", "JumpEnd" })
+			foreach (string kind in new[] { "_Run", "_Swim", "_Fly" })
+				foreach (string gun in action == "Die" || action == "Hit" ? new[] { "" } : new[] { "_HG", "_AR", "_RL" })
+				{
+					string n = "anime_" + action + kind + gun;
+					animes.Add(n);
+					if (action != "Atk" && action != "Die" && action != "JumpFall") userData[n] = new Dictionary<int, int> { { 29, 1 } };
+				}
+		ss.SSRoot = Anime(Obj("Anime", go), animes.ToArray(), userData,
+			new[] { "HAIR_ponite", "HAIR_short", "HAIR_twin", "HAIR_long", "HAT", "EAR_right", "EAR_left", "BACK", "TAIL", "ahoge", "RPG_bullet", "Gun" },
+			new[] { "HAT_mugiwara", "HAT_ax", "HAT_head_band", "HAT_ribbon", "HAT_head_phone", "EAR_cat", "EAR_rabbit", "EAR_fox", "EAR_devil", "EAR_sheep",
+				"BACK_dragon", "BACK_bag", "BACK_sword", "BACK_bear", "TAIL_dragon", "TAIL_smart", "TAIL_huwa", "TAIL_fox", "TAIL_devil",
+				"HG", "HG_kousen", "HG_flower", "AR", "AR_trumpet", "AR_cat", "RL", "RL_kanoke", "RL_tuna" });
+		Jumper j = go.AddComponent<Jumper>();
+		j.GroundMask = (1 << GroundLayer) | (1 << 9) | (1 << TekiLayer);
+		j.AtkPosition = Obj("AtkPosition", go);
+		j.AtkPosition.transform.localPosition = new Vector3(0.5f, 0.5f, 0);
+		j.AtkFireObj = Obj("AtkFire", go);
+		j.AtkFireObj.SetActive(false);
+		j.SpRen = Obj("Tracer", go).AddComponent<SpriteRenderer>();
+		j.SpRen.enabled = false;
+		j.PreGetGunItemParticle = Particle("GunGetParticle");
+		j.PreGetHeartItemParticle = Particle("HeartGetParticle");
+		j.PreLauncherObj = Launcher();
+		GameObject gage = Prefab("PlayerWaitGage");
+		var pw = gage.AddComponent<PlayerWaitGageScript>();
+		pw.WaitGage = Spr("WaitGage", gage, "gage");
+		pw.WaitGageBack = Spr("WaitGageBack", gage, "gage_back").gameObject;
+		j.PreWaitGage = gage;
+		return go;
+	}
+
+	static GameObject Launcher()
+	{
+		GameObject go = Prefab("Launcher");
+		Box<BoxCollider2D>(go, 0, Vector2.zero, new Vector2(0.4f, 0.2f), true);
+		go.AddComponent<Rigidbody2D>().isKinematic = true;
+		var pl = go.AddComponent<PlayerLauncherScript>();
+		pl.PreHitParticle = Particle("LauncherHitParticle");
+		pl.LauncherImageObj = Obj("Image", go);
+		GameObject hani = Obj("Hani", go);
+		Box<CircleCollider2D>(hani, 0, Vector2.zero, new Vector2(3, 3), true);
+		pl.LHaniSc = hani.AddComponent<LuncherHaniScript>();
+		hani.SetActive(false);
+		return go;
+	}
+
+	static GameObject TekiTama()
+	{
+		GameObject go = Prefab("TekiTama");
+		Box<CircleCollider2D>(go, 0, Vector2.zero, new Vector2(0.4f, 0.4f), true);
+		go.AddComponent<TekiTamaScript>();
+		return go;
+	}
+
+	// 敵: 右から入って Base_Pos で戦い、上下に動いて撃つ。体にも触れると傷つく
+	static GameObject Teki(string name, EN_TEKI_TYPE type, string hp, float radius, Vector3 pos, GameObject tama)
+	{
+		GameObject go = Obj(name);
+		go.tag = "TekiTag";
+		Box<CircleCollider2D>(go, TekiLayer, Vector2.zero, new Vector2(radius * 2, radius * 2), true);
+		TekiScript t = go.AddComponent<TekiScript>();
+		t.TekiType = type;
+		t.strSetHp = hp;
+		t.TekiMovePatarn = EN_TEKI_MOVE.MOVE_Y1;
+		t.AtkSpeed = new[] { 4f };
+		t.Atk_Patarn = new[] { EN_TEKI_ATK_PATARN.ATK_LINE };
+		t.AtkObj = new[] { tama };
+		t.Init_Pos = pos + new Vector3(8, 0, 0);
+		t.Start_Pos = pos;
+		t.Base_Pos = pos;
+		t.Pos1 = pos + Vector3.up * 0.5f;
+		t.Pos2 = pos + Vector3.down * 0.5f;
+		t.SSRoot = Anime(Obj("Anime", go), new[] { "anime_Idle", "anime_Atk", "anime_Die" }, new Dictionary<string, Dictionary<int, int>> { { "anime_Atk", new Dictionary<int, int> { { 15, 1 } } } });
+		t.AnimeParentObj = Obj("AnimeParent", go);
+		t.AtkPointObj = Obj("AtkPoint", go);
+		t.AtkPointObj.transform.localPosition = new Vector3(-radius, 0, 0);
+		t.HpBarFlg = true;
+		GameObject hud = Prefab("TekiHp");
+		var u = hud.AddComponent<UnitHUD>();
+		u.HpBar = Spr("HpBar", hud, "hp");
+		u.HpBarBack = Spr("HpBarBack", hud, "hp_back").gameObject;
+		t.PreUIStatus = hud;
+		go.AddComponent<MovingObject>().enabled = false;
+		go.AddComponent<TekiTamaScript>();
+		return go;
+	}
+
+	static GameObject Wave(GameObject stage, string name, params GameObject[] teki)
+	{
+		GameObject go = Obj(name, stage);
+		foreach (GameObject t in teki) t.transform.SetParent(go.transform, false);
+		go.AddComponent<WaveObjScript>().TekiObj = teki;
+		return go;
+	}
+
+	static GameObject CutIn()
+	{
+		GameObject go = Prefab("CutIn");
+		var c = go.AddComponent<CutInScript>();
+		c.CharObj = Spr("Char", go, "cutin_chara").gameObject;
+		c.MojiBackObj = Spr("MojiBack", go, "cutin_back").gameObject;
+		c.MojiLabel = Label("Moji", c.MojiBackObj, "WARNING");
+		foreach (GameObject g in new[] { c.CharObj, c.MojiBackObj, c.MojiLabel.gameObject }) g.AddComponent<TweenAlpha>().duration = 0.2f;
+		c.MojiBackObj.SetActive(false);
+		return go;
+	}
+}
