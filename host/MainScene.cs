@@ -86,6 +86,12 @@ public static partial class Host
 		Spr("TakaraImage", takara, "takara");
 		takara.AddComponent<TakaraScript>().PreTakaraParticle = Particle("TakaraParticle");
 		run.PreTakaraObj = takara;
+		run.PreStoryObj = Story();
+		GameObject pause = Prefab("PauseDialog");
+		Label("PauseText", pause, "PAUSE");
+		pause.AddComponent<PauseDialogScript>();
+		run.PrePauseDialogObj = pause;
+		run.PreHakaObj = Haka();
 		run.SkyClipUpObj = Obj("SkyClipUp", run.gameObject);
 		run.SkyClipDownObj = Obj("SkyClipDown", run.gameObject);
 	}
@@ -208,6 +214,11 @@ public static partial class Host
 			new[] { "HAT_mugiwara", "HAT_ax", "HAT_head_band", "HAT_ribbon", "HAT_head_phone", "EAR_cat", "EAR_rabbit", "EAR_fox", "EAR_devil", "EAR_sheep",
 				"BACK_dragon", "BACK_bag", "BACK_sword", "BACK_bear", "TAIL_dragon", "TAIL_smart", "TAIL_huwa", "TAIL_fox", "TAIL_devil",
 				"HG", "HG_kousen", "HG_flower", "AR", "AR_trumpet", "AR_cat", "RL", "RL_kanoke", "RL_tuna" });
+		go.AddComponent<PlayerParticleScript>().ParticleSyss = new[] { "JumpParticle1", "JumpParticle2" }.Select(n => {
+			ParticleSystem ps = Obj(n, go).AddComponent<ParticleSystem>();
+			ps.playOnAwake = false;
+			return ps;
+		}).ToArray();
 		Jumper j = go.AddComponent<Jumper>();
 		j.GroundMask = (1 << GroundLayer) | (1 << 9) | (1 << TekiLayer);
 		j.AtkPosition = Obj("AtkPosition", go);
@@ -288,6 +299,32 @@ public static partial class Host
 		GameObject go = Obj(name, stage);
 		foreach (GameObject t in teki) t.transform.SetParent(go.transform, false);
 		go.AddComponent<WaveObjScript>().TekiObj = teki;
+		return go;
+	}
+
+	// ステージの始まりの話: 文字（タイプライター）、タッチの案内、終わりの絵
+	static GameObject Story()
+	{
+		GameObject go = Prefab("StageStartStory");
+		var st = go.AddComponent<StageStartStoryScript>();
+		st.TextLabel = Typing(Label("Text", go, ""), st.TypeEffectEnd);
+		st.TouchLabelObj = Label("TouchLabel", go, "タッチで次へ").gameObject;
+		st.ImageSprite = Spr("Image", go, "");
+		st.ImageSprite.gameObject.AddComponent<TweenAlpha>().duration = 0.5f;
+		st.SubAtlas = Obj("SubAtlas", go).AddComponent<UIAtlas>();
+		return go;
+	}
+
+	// 墓: 数字の絵（SpriteChar が読む名前の空の絵）を並べる
+	static GameObject Haka()
+	{
+		GameObject go = Prefab("Haka");
+		go.AddComponent<SpriteRenderer>();
+		SpriteFont font = Obj("Num", go).AddComponent<SpriteFont>();
+		font.PreSpriteChar = Prefab("SpriteChar");
+		font.PreSpriteChar.AddComponent<SpriteRenderer>();
+		font.PreSpriteChar.AddComponent<SpriteChar>();
+		go.AddComponent<HakaScript>().NumSpriteFont = font;
 		return go;
 	}
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using MoreMountains.InfiniteRunnerEngine;
 
 public class PauseDialogScript : MonoBehaviour
 {

@@ -93,6 +93,7 @@ public class PlayerLauncherScript : MonoBehaviour
 
 		LauncherImageObj.SetActive(false);
 		DesWaitFlg = true;
+		LHaniSc.HaniOn();
 
 		SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_LAUNCHER_HIT);
 		// Destroyed after 1.2 s so the hit area and sound can finish first.

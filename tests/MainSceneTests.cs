@@ -19,7 +19,9 @@ public class MainSceneTests : World
 		Data.ModeStage = mode;
 		Data.ChallengeHpBai = 1;
 		EngineDriver.LoadScene("MainScene");
-		Run("wait 1");
+		Run("wait 0.1");
+		while (Run_.Status == EN_GAME_STATUS.GROUND_OK) Run("tap StageStartStory(Clone) OnTap", "wait 0.02");
+		Run("wait 0.9");
 	}
 
 	// seconds のあいだの一番高い位置

@@ -553,6 +553,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 			// we start the cooldown
 			_lastJumpTime=Time.time;
 			_jumping=true;
+			GetComponent<PlayerParticleScript>().StartParticle();
 
 			if (UekaraFuruFlg) {
 				// 重力の大きさをもとに戻す
@@ -1107,6 +1108,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 		}
 
 		public void JumpDaiOn( int jump_kind ) {
+			GetComponent<PlayerParticleScript>().StartDelayParticle();
 			_numberOfJumpsLeft=NumberOfJumpsAllowed;
 			_rigidbodyInterface.Velocity = Vector3.zero;
 			

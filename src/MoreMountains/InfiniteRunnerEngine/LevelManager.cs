@@ -9,7 +9,10 @@ namespace MoreMountains.InfiniteRunnerEngine
 	{
 		public static LevelManager Instance;
 
-		public float Speed = 6f;
+		/// 走っているあいだの速さ（RunGameManager が走り出しで Speed に入れ、止まるときは 0）
+		public float InitialSpeed = 6f;
+		[HideInInspector]
+		public float Speed;
 		/// 水中と空のステージの背景の速さ
 		public float InitialTokuSpeed = 3f;
 		[HideInInspector]

@@ -28,6 +28,9 @@ namespace MoreMountains.InfiniteRunnerEngine
 		public GameObject PreKireruParticle;
 		public GameObject PreCutInObj;
 		public GameObject PreTakaraObj;
+		public GameObject PreStoryObj;
+		public GameObject PrePauseDialogObj;
+		public GameObject PreHakaObj;
 		public GameObject SkyClipUpObj;					//空ステージの上下の限界
 		public GameObject SkyClipDownObj;
 
@@ -55,6 +58,8 @@ namespace MoreMountains.InfiniteRunnerEngine
 		private PlayerDataManagerScript PDataMSc;
 		private float RunScoreCt;
 		private bool StageSetFlg;
+		private int TekiDeadCt;						//このランで倒した敵の数（墓に出す）
+		private EN_GAME_STATUS PauseBackStatus;
 
 		void Awake()
 		{
@@ -65,6 +70,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 		void Start()
 		{
 			PDataMSc = SingletonMonoBehaviour<PlayerDataManagerScript>.Instance;
+			PDataMSc.StageClearFlg = false;
 			//このランで落ちた宝
 			for(int i=0;i<PDataMSc.DropSkinData.Length;i++){
 				PDataMSc.DropSkinData[i] = EN_SKIN_KIND.EN_NON_SKIN;
@@ -127,7 +133,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 			if(Status == EN_GAME_STATUS.GROUND_OK && !StageSetFlg){
 				StageSetFlg = true;
 				StageCtlSc.SetStageNo(StageNo, true);
-				RunStart();
+				StartStory();
 			}
 			if(Status != EN_GAME_STATUS.INIT && Status != EN_GAME_STATUS.BEFORE_RUN){
 				MultiPooler.UpdateGround(StageCtlSc.StageDatas[LoopStageNo].GroundObj);
@@ -206,11 +212,49 @@ namespace MoreMountains.InfiniteRunnerEngine
 		}
 
 		/// <summary>
+		/// ステージの始まり: GTextDataScript にそのステージの話（かスキンの説明の話）があれば読んでから走る
+		/// </summary>
+		private void StartStory()
+		{
+			LevelManager.Instance.Speed = 0;
+			GameObject go = NGUITools.AddChild(GameObject.Find("/UI Root/Camera"), PreStoryObj);
+			if(!go.GetComponent<StageStartStoryScript>().SetStoryData(StageNo, gameObject)){
+				Destroy(go);
+				RunStart();
+			}
+		}
+
+		public void StartStoryEnd()
+		{
+			RunStart();
+		}
+
+		/// <summary>
+		/// ポーズ: false で時間と BGM を止めてダイアログを出し、true（ダイアログから）で戻す
+		/// </summary>
+		public void Pause(bool restart)
+		{
+			SoundManager sound = SingletonMonoBehaviour<SoundManager>.Instance;
+			if(!restart && CheckHaikeiMove()){
+				PauseBackStatus = Status;
+				SetStatus(EN_GAME_STATUS.PAUSE);
+				Time.timeScale = 0f;
+				sound.PauseBGM();
+				NGUITools.AddChild(GameObject.Find("/UI Root/Camera"), PrePauseDialogObj);
+			}else if(restart && Status == EN_GAME_STATUS.PAUSE){
+				SetStatus(PauseBackStatus);
+				Time.timeScale = 1f;
+				sound.UnPauseBGM();
+			}
+		}
+
+		/// <summary>
 		/// 走り出し: BGM、背景、最初のウェーブ
 		/// </summary>
 		private void RunStart()
 		{
 			SetStatus(EN_GAME_STATUS.RUN_START);
+			LevelManager.Instance.Speed = LevelManager.Instance.InitialSpeed;
 			SingletonMonoBehaviour<SoundManager>.Instance.PlayBGM(EN_BGM_KIND.BGM_MAIN);
 			BGImageMSc.StartBackGround();
 			StageCtlSc.StartWave(1f, ShuukaiNum, LoopStageNo);
@@ -228,6 +272,12 @@ namespace MoreMountains.InfiniteRunnerEngine
 		IEnumerator NextStageCoroutine()
 		{
 			SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_CLEAR);
+			//チャレンジは選んだステージをクリアしたら終わり
+			if(PDataMSc.ModeStage != -1){
+				PDataMSc.StageClearFlg = true;
+				RunEnd();
+				yield break;
+			}
 			EN_STAGE_KIND old_kind = NowStageKind;
 			SetStageNo(StageNo + 1);
 			StageCtlSc.ZoomModosuFunc();
@@ -242,7 +292,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 				player.SetPlayerData(PlayerData.JumpCt, false);
 				player.ChangeStage(NowStageKind, true);
 			}
-			RunStart();
+			StartStory();
 		}
 
 		/// <summary>
@@ -319,6 +369,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 		/// </summary>
 		public void AddBossScore(EN_TEKI_TYPE teki_type)
 		{
+			TekiDeadCt++;
 			ulong boss_score = 0;
 			GetBossScore(ref boss_score);
 			if(teki_type == EN_TEKI_TYPE.BOSS_END || teki_type == EN_TEKI_TYPE.BIG_BOSS_END){
@@ -411,19 +462,30 @@ namespace MoreMountains.InfiniteRunnerEngine
 		}
 
 		/// <summary>
-		/// プレイヤーが死んだ: 結果を記録して保存し、リザルトへ
+		/// プレイヤーが死んだ: 倒れた所の地面に墓（倒した敵の数）を立ててランを終える
 		/// </summary>
 		public void KillCharacter(Jumper player, bool fall_flg)
 		{
 			if(Status == EN_GAME_STATUS.GAMEOVER){
 				return;
 			}
-			SetStatus(EN_GAME_STATUS.GAMEOVER);
 			player.SetDieFlg(true);
+			SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_DIE);
+			PDataMSc.GameData.NowStageDieCt++;
+			GameObject haka = (GameObject)Instantiate(PreHakaObj, new Vector3(player.transform.position.x, PlayerStartPos.y, 0), Quaternion.identity);
+			haka.GetComponent<HakaScript>().SetDeadNum(TekiDeadCt);
+			RunEnd();
+		}
+
+		/// <summary>
+		/// ランの終わり: 結果を記録して保存し、リザルトへ
+		/// </summary>
+		private void RunEnd()
+		{
+			SetStatus(EN_GAME_STATUS.GAMEOVER);
 			LevelManager.Instance.Speed = 0;
 			BGImageMSc.StopBackGround();
 			SingletonMonoBehaviour<SoundManager>.Instance.StopBGM();
-			SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_DIE);
 
 			PDataMSc.KonkaiPoint = Points;
 			PDataMSc.AddPoint(Points);
@@ -431,7 +493,6 @@ namespace MoreMountains.InfiniteRunnerEngine
 				PDataMSc.GameData.MaxPoint = Points;
 			}
 			PDataMSc.GameData.PlayCt++;
-			PDataMSc.GameData.NowStageDieCt++;
 			//チャレンジではクリアしたステージ数は変えない
 			PDataMSc.KonkaiClearStageNo = (PDataMSc.ModeStage == -1) ? StageNo : PDataMSc.GameData.StageClearNo;
 			//はじめてのランの後はリザルトの操作説明
