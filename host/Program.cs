@@ -11,6 +11,7 @@ public static partial class Host
 	public static void Main(string[] args)
 	{
 		Boot(args.Length > 0 ? args[0] : "TitleScene");
+		EngineDriver.Frame();	// 最初の入力の前にシーンが始まっている
 		string line;
 		while ((line = Console.ReadLine()) != null && Command(line)) { }
 	}
