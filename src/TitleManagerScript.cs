@@ -35,10 +35,10 @@ public class TitleManagerScript : MonoBehaviour {
 		NGUITools.AddChild(UICameraObj, PreChallengeSelectObj).GetComponent<ChallengeSelectStageScript>().Oya_Obj = gameObject;
 	}
 
-	//選んだステージに挑戦: 敵の耐久は今の周回でのそのステージの倍率
+	//選んだステージに挑戦: 敵の耐久は今の周回（表の最後の行まで）でのそのステージの倍率
 	public void SelectStageOn(int sno)
 	{
-		PDataMSc.ChallengeHpBai = PDataMSc.ExShuukaiStatusData.param[PDataMSc.GameData.StageClearNo / 15].TekiHpBai[sno];
+		PDataMSc.ChallengeHpBai = PDataMSc.ExShuukaiStatusData.param[Mathf.Min(PDataMSc.GameData.StageClearNo / 15, PDataMSc.ExShuukaiStatusData.param.Count - 1)].TekiHpBai[sno];
 		GameStart(sno);
 	}
 
