@@ -47,14 +47,12 @@ public static partial class Host
 		GameObject[] skyBase = { Ground("Sky1", 24, new float[0], null, 0, 0, EN_ITEM_KIND.COIN_SILVER, 6, EN_ITEM_KIND.COIN_GOLD, 12),
 			Ground("Sky2", 24, new float[0], null, 0, 0, EN_ITEM_KIND.COIN_SILVER, 6) };
 		Sprite[] groundSprites = { new Sprite(), new Sprite(), new Sprite() };
-		GameObject tama = TekiTama();
+		var atkObjs = AtkObjs();
 		stage.StageDatas = new StageDataClass[15];
 		for (int i = 0; i < stage.StageDatas.Length; i++)
 		{
 			EN_STAGE_KIND kind = i % 5 == 2 ? EN_STAGE_KIND.WATER : i % 5 == 4 ? EN_STAGE_KIND.SKY : EN_STAGE_KIND.GROUND;
-			GameObject[] waves = {
-				Wave(stage.gameObject, "Wave" + i + "-0", Teki("Zako", EN_TEKI_TYPE.ZAKO, "20", 0.5f, new Vector3(5, -2.5f, 0), tama), Teki("Zako", EN_TEKI_TYPE.ZAKO, "20", 0.5f, new Vector3(5, 0.5f, 0), tama)),
-				Wave(stage.gameObject, "Wave" + i + "-1", Teki("Boss", EN_TEKI_TYPE.BOSS_END, "100", 1.5f, new Vector3(6, -1.5f, 0), tama)) };
+			GameObject[] waves = Waves(stage.gameObject, i, atkObjs);
 			stage.StageDatas[i] = new StageDataClass {
 				RunScore = 1, BossScore = 100, BackMaterial = new Material(), DecoMaterial = new Material(), BackColorMaterial = new Material(),
 				Ground_Sprite = groundSprites, WaveObj = waves, StageKind = kind,
@@ -80,6 +78,7 @@ public static partial class Host
 		run.PlayerStartPos = new Vector3(0, -3, 0);
 		run.PreTekiEndParticleObj = Particle("TekiEndParticle");
 		run.PreBossEndParticleObj = Particle("BossEndParticle");
+		run.PreBossEndParticleObj.AddComponent<SoundManagerPlay>().SeKind = EN_SE_SYSTEM.SE_BOSSSDIE;
 		run.PreKireruParticle = Particle("KireruParticle");
 		run.PreCutInObj = CutIn();
 		GameObject takara = Prefab("Takara");
@@ -239,55 +238,6 @@ public static partial class Host
 		Box<CircleCollider2D>(hani, 0, Vector2.zero, new Vector2(3, 3), true);
 		pl.LHaniSc = hani.AddComponent<LuncherHaniScript>();
 		hani.SetActive(false);
-		return go;
-	}
-
-	static GameObject TekiTama()
-	{
-		GameObject go = Prefab("TekiTama");
-		Box<CircleCollider2D>(go, 0, Vector2.zero, new Vector2(0.4f, 0.4f), true);
-		go.AddComponent<TekiTamaScript>();
-		return go;
-	}
-
-	// 敵: 右から入って Base_Pos で戦い、上下に動いて撃つ。体にも触れると傷つく
-	static GameObject Teki(string name, EN_TEKI_TYPE type, string hp, float radius, Vector3 pos, GameObject tama)
-	{
-		GameObject go = Obj(name);
-		go.tag = "TekiTag";
-		Box<CircleCollider2D>(go, TekiLayer, Vector2.zero, new Vector2(radius * 2, radius * 2), true);
-		TekiScript t = go.AddComponent<TekiScript>();
-		t.TekiType = type;
-		t.strSetHp = hp;
-		t.TekiMovePatarn = EN_TEKI_MOVE.MOVE_Y1;
-		t.AtkSpeed = new[] { 4f };
-		t.Atk_Patarn = new[] { EN_TEKI_ATK_PATARN.ATK_LINE };
-		t.AtkObj = new[] { tama };
-		t.Init_Pos = pos + new Vector3(8, 0, 0);
-		t.Start_Pos = pos;
-		t.Base_Pos = pos;
-		t.Pos1 = pos + Vector3.up * 0.5f;
-		t.Pos2 = pos + Vector3.down * 0.5f;
-		t.SSRoot = Anime(Obj("Anime", go), new[] { "anime_Idle", "anime_Atk", "anime_Die" }, new Dictionary<string, Dictionary<int, int>> { { "anime_Atk", new Dictionary<int, int> { { 15, 1 } } } });
-		t.AnimeParentObj = Obj("AnimeParent", go);
-		t.AtkPointObj = Obj("AtkPoint", go);
-		t.AtkPointObj.transform.localPosition = new Vector3(-radius, 0, 0);
-		t.HpBarFlg = true;
-		GameObject hud = Prefab("TekiHp");
-		var u = hud.AddComponent<UnitHUD>();
-		u.HpBar = Spr("HpBar", hud, "hp");
-		u.HpBarBack = Spr("HpBarBack", hud, "hp_back").gameObject;
-		t.PreUIStatus = hud;
-		go.AddComponent<MovingObject>().enabled = false;
-		go.AddComponent<TekiTamaScript>();
-		return go;
-	}
-
-	static GameObject Wave(GameObject stage, string name, params GameObject[] teki)
-	{
-		GameObject go = Obj(name, stage);
-		foreach (GameObject t in teki) t.transform.SetParent(go.transform, false);
-		go.AddComponent<WaveObjScript>().TekiObj = teki;
 		return go;
 	}
 

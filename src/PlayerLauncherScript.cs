@@ -92,6 +92,7 @@ public class PlayerLauncherScript : MonoBehaviour
 		Instantiate(PreHitParticle, gameObject.transform.position, Quaternion.identity);
 
 		LauncherImageObj.SetActive(false);
+		LHaniSc.HaniOn();
 		DesWaitFlg = true;
 
 		SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_LAUNCHER_HIT);

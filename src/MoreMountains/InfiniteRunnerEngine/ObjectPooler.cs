@@ -114,6 +114,16 @@ namespace MoreMountains.InfiniteRunnerEngine
 			}
 		}
 
+		/// <summary>
+		/// ステージの種類が変わった: 地面を全部しまい、次の UpdateGround で左から敷き直す
+		/// </summary>
+		public void ResetGround()
+		{
+			SetAllPoolObjectActive(false);
+			LastGround = null;
+			NowGround = null;
+		}
+
 		// 絵の右端か左端（絵がなければ位置）
 		private float Edge(GameObject go, bool right)
 		{

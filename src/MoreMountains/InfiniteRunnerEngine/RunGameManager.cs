@@ -184,7 +184,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 			Vector2 hit = Vector2.zero;
 			bool hit_flg = player.CheckHitObject(ref go, ref hit);
 			player.CreatePlayerTama(go, hit, hit_flg);
-			SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(EN_SE_SYSTEM.SE_GUN, true);
+			SingletonMonoBehaviour<SoundManager>.Instance.PlaySE(PlayerData.GunKind == EN_GUN_KIND.MACHINE_GUN ? EN_SE_SYSTEM.SE_MACHINGUN_START : EN_SE_SYSTEM.SE_GUN, true);
 			if(PlayerData.GunKind == EN_GUN_KIND.MACHINE_GUN){
 				//マシンガンは四倍の速さで、弾が尽きたら銃へ
 				PlayerData.GunNextCt = PlayerData.GunKankaku / 4f;
@@ -233,11 +233,14 @@ namespace MoreMountains.InfiniteRunnerEngine
 			StageCtlSc.ZoomModosuFunc();
 			SetStatus(EN_GAME_STATUS.STAGE_CHANGE);
 			yield return new WaitForSeconds(1f);
+			//倒したボスのウェーブをしまう（次の周回でまた出せるように）
+			StageCtlSc.NotActiveOldWaveObj();
 			StageCtlSc.SetStageNo(StageNo);
 			GetStageSCoinNum = 0;
 			GetStageGCoinNum = 0;
 			Jumper player = CurrentPlayableCharacters[0];
 			if(NowStageKind != old_kind){
+				MultiPooler.ResetGround();
 				player.transform.position = PlayerStartPos + Vector3.up * 3f;
 				player.SetPlayerData(PlayerData.JumpCt, false);
 				player.ChangeStage(NowStageKind, true);

@@ -1,0 +1,195 @@
+using System;
+using System.Linq;
+using MoreMountains.InfiniteRunnerEngine;
+using UnityEngine;
+using Xunit;
+
+public class MainSceneFightTests : World
+{
+	RunGameManager Run_ { get { return RunGameManager.Instance; } }
+	Jumper Player { get { return Run_.CurrentPlayableCharacters[0]; } }
+	TekiScript[] Teki { get { return UnityEngine.Object.FindObjectsOfType<TekiScript>(); } }
+
+	/// <summary>体力を上げたセーブでラン（mode -1 は通常、0 以上はそのステージのチャレンジ）を始めて 1 秒走る</summary>
+	void Start(int mode = -1, int gunLv = 0)
+	{
+		Boot("TitleScene");
+		Data.GameData.HpLv = 20;
+		Data.GameData.GunDamageLv = gunLv;
+		Data.ModeStage = mode;
+		Data.ChallengeHpBai = 1;
+		EngineDriver.LoadScene("MainScene");
+		Run("wait 1");
+	}
+
+	// until が成り立つまで（長くても seconds 秒）走り、そのあいだに表示されたもの
+	string RunUntil(Func<bool> until, float seconds = 30)
+	{
+		string shown = "";
+		for (float t = 0; t < seconds && !until(); t += 0.02f) shown += Run("wait 0.02");
+		Assert.True(until(), shown);
+		return shown;
+	}
+
+	[Fact]
+	public void TheHandGunShootsTheFirstWaveDown()
+	{
+		Start();
+		string shown = RunUntil(() => Run_.Status == EN_GAME_STATUS.RUN_END, 5);
+		Assert.All(Teki, t => Assert.True(t.Teki_Status >= EN_TEKI_STATUS.DIE));
+		Assert.Equal(2, shown.Split("[sound] SE_DIE").Length - 1);
+		Assert.Contains("[sound] SE_GUN", shown);
+		Assert.Equal(EN_GUN_KIND.NORMAL_GUN, Run_.PlayerData.GunKind);
+	}
+
+	[Fact]
+	public void TheMachineGunFiresFourTimesAsOftenUntilItsAmmoIsOut()
+	{
+		Start(1);
+		Assert.Contains("[sound] SE_RELOAD", RunUntil(() => Run_.PlayerData.GunKind == EN_GUN_KIND.MACHINE_GUN, 5));
+		Run("wait 0.5");
+		long ammo = Run_.PlayerData.GunTamaNum;
+		Run("wait 1");
+		Assert.InRange(ammo - Run_.PlayerData.GunTamaNum, 7, 8);
+		Run_.PlayerData.GunTamaNum = 2;
+		string shown = Run("wait 0.6");
+		Assert.Equal(2, shown.Split("SE_MACHINGUN_START").Length - 1);
+		Assert.Equal(EN_GUN_KIND.NORMAL_GUN, Run_.PlayerData.GunKind);
+		Assert.Contains("[sound] SE_GUN", shown);
+	}
+
+	[Fact]
+	public void TheLauncherFiresAtAnEnemyHitsItThroughItsBlastAndReloadsOnTheGauge()
+	{
+		Start(5);
+		Assert.Contains("[sound] SE_RELOAD_LANCHER", RunUntil(() => Run_.PlayerData.GunKind == EN_GUN_KIND.ROCKET_GUN, 6));
+		PlayerWaitGageScript gage = UnityEngine.Object.FindObjectOfType<PlayerWaitGageScript>();
+		Assert.True(gage.gameObject.activeSelf);
+		TekiScript boss = Teki.Single(t => t.TekiType == EN_TEKI_TYPE.BOSS_END);
+		string shown = RunUntil(() => boss.MonsterUIView.HpBar.fillAmount < 1, 1);
+		Assert.Contains("[sound] SE_LAUNCHER_START", shown);
+		Assert.Contains("[sound] SE_LAUNCHER_HIT", shown);
+		// ボスの当たりは SpriteStudio の当たりのパーツ: 体力 100 に 10 x 3.0
+		Assert.Equal(0.7f, boss.MonsterUIView.HpBar.fillAmount, 3);
+		Assert.Equal(2, Run_.PlayerData.GunTamaNum);
+		float fill = gage.WaitGage.fillAmount;
+		Run("wait 0.5");
+		Assert.True(gage.WaitGage.fillAmount > fill && gage.WaitGage.fillAmount < 1, fill + " " + gage.WaitGage.fillAmount);
+	}
+
+	[Fact]
+	public void EnemiesMoveAndFireTheirPatterns()
+	{
+		// ステージ 1 の上のザコはブロックを落とす（着地して地面と流れ、ステージが変われば消える）
+		Start(1);
+		RunUntil(() => GameObject.Find("TekiBlock(Clone)") != null, 4);
+		TekiScript zako = Teki.Single(t => t.Base_Pos.y > -2);
+		Assert.NotEqual(zako.Base_Pos.y, zako.transform.position.y);
+		Transform block = GameObject.Find("TekiBlock(Clone)").transform;
+		Run("wait 0.3");
+		Assert.Equal(-2.5f, block.position.y, 1);
+		float x = block.position.x;
+		Run("wait 0.1");
+		Assert.Equal(x - 0.6f, block.position.x, 1);
+
+		// ステージ 2 のボスはジグザグの弾（倒さずに待つ）
+		Start(2);
+		RunUntil(() => Teki.Any(t => t.TekiType == EN_TEKI_TYPE.BOSS_END && t.Teki_Status == EN_TEKI_STATUS.BATTLE), 10);
+		Run_.PlayerData.GunDamage = 0;
+		var old = UnityEngine.Object.FindObjectsOfType<TekiTamaScript>().ToList();
+		GameObject giza = null;
+		RunUntil(() => (giza = UnityEngine.Object.FindObjectsOfType<TekiTamaScript>().Except(old).Select(s => s.gameObject).FirstOrDefault(g => g.name == "TekiTama(Clone)")) != null, 15);
+		float y = giza.transform.position.y;
+		Run("wait 0.4");
+		float up = giza.transform.position.y - y;
+		Run("wait 0.5");
+		Assert.True(up > 0.5f && giza.transform.position.y - y < up - 0.5f, y + " " + up + " " + giza.transform.position.y);
+	}
+
+	[Fact]
+	public void AHitTakesALifeAndBlinksThePlayerWhileItIsInvincible()
+	{
+		Start(4);
+		string shown = RunUntil(() => Run_.PlayerData.HpCt < 5);
+		Assert.Contains("[sound] SE_BOM", shown);
+		Assert.Equal(4, Run_.PlayerData.HpCt);
+		Assert.True(Player.GetMutekiFlg());
+		Assert.Equal(14, Player.gameObject.layer);
+		Run("wait 0.02");
+		Assert.Equal("anime_Hit_Fly", Player.SSAnimeCSc.SSRoot.AnimationName);
+		bool hidden = Player.SSAnimeCSc.SSRoot.PartsHide[0];
+		Run("wait 0.1");
+		Assert.NotEqual(hidden, Player.SSAnimeCSc.SSRoot.PartsHide[0]);
+		Run_.PlayerDamage(Player);
+		Assert.Equal(4, Run_.PlayerData.HpCt);
+		Run("wait 2");
+		Assert.False(Player.GetMutekiFlg());
+		Assert.Equal(13, Player.gameObject.layer);
+		Assert.False(Player.SSAnimeCSc.SSRoot.PartsHide[0]);
+	}
+
+	[Fact]
+	public void LosingTheLastLifeEndsTheRun()
+	{
+		Start(4);
+		Run_.PlayerData.HpCt = 1;
+		Assert.Contains("[sound] SE_DIE", RunUntil(() => Run_.Status == EN_GAME_STATUS.GAMEOVER));
+		Assert.Equal(0, Run_.PlayerData.HpCt);
+		Assert.True(Player.Die_Flg);
+		Assert.Contains("[scene] ResultScene", Run("wait 2.1"));
+		Assert.Equal(1ul, Data.GameData.PlayCt);
+	}
+
+	[Fact]
+	public void ClearingTheWavesBringsTheBossWithItsWarningCutInAndZoomOut()
+	{
+		Start(4);
+		string shown = RunUntil(() => GameObject.Find("CutIn(Clone)") != null, 10);
+		Assert.Contains("[sound] SE_WARRNING", shown);
+		Assert.Contains("[sound] BGM_BOSS", shown);
+		Assert.Contains(Teki, t => t.TekiType == EN_TEKI_TYPE.BOSS_END && t.gameObject.activeInHierarchy);
+		Func<bool> warning = () => UnityEngine.Object.FindObjectsOfType<AudioSource>().Any(a => a.isPlaying && a.clip != null && a.clip.name == "SE_WARRNING");
+		Assert.True(warning());
+		Run("wait 3");
+		Assert.Null(GameObject.Find("CutIn(Clone)"));
+		Assert.False(warning());
+		Assert.Equal(7.5f, Run_.StageCtlSc.MainCamera.orthographicSize, 2);
+		Assert.Equal(2.1f, Run_.SkyClipUpObj.transform.position.y, 2);
+		Assert.Equal(-8.56f, Run_.SkyClipDownObj.transform.position.y, 2);
+	}
+
+	[Fact]
+	public void TheBossWaveClearsToTheNextStageOfAnotherKindWithTheBossScore()
+	{
+		// 空のステージ 4 から陸のステージ 5 へ: 上から降りて新しい地面に立つ
+		Start(4);
+		GameObject bossWave = Run_.StageCtlSc.StageDatas[4].WaveObj[1];
+		RunUntil(() => Teki.Any(t => t.TekiType == EN_TEKI_TYPE.BOSS_END && t.Teki_Status == EN_TEKI_STATUS.DIE));
+		ulong points = Run_.Points;
+		Assert.Contains("[sound] SE_CLEAR", RunUntil(() => Run_.Status == EN_GAME_STATUS.STAGE_CHANGE, 3));
+		Assert.Equal(5, Run_.StageNo);
+		Assert.Equal(5f, Run_.StageCtlSc.MainCamera.orthographicSize, 2);
+		Assert.Equal(0.74f, Run_.SkyClipUpObj.transform.position.y, 2);
+		Run("wait 4");
+		Assert.Equal(EN_STAGE_KIND.GROUND, Run_.NowStageKind);
+		Assert.False(bossWave.activeSelf);
+		Assert.Equal(-3f, Player.transform.position.y, 1);
+		Assert.Equal(EN_GAME_STATUS.RUN, Run_.Status);
+		Assert.True(points >= 100, points.ToString());
+	}
+
+	[Fact]
+	public void AfterTheLastStageTheNextLapsEnemiesHaveMoreHp()
+	{
+		// 最後のステージ 14 をチャレンジで抜けたところから通常のランとして数える
+		Start(14, 20);
+		RunUntil(() => Run_.Status == EN_GAME_STATUS.STAGE_CHANGE);
+		Data.ModeStage = -1;
+		Assert.Equal(1, Run_.ShuukaiNum);
+		Assert.Equal(0, Run_.LoopStageNo);
+		TekiScript zako = Run_.StageCtlSc.StageDatas[0].WaveObj[0].GetComponent<WaveObjScript>().TekiObj[0].GetComponent<TekiScript>();
+		RunUntil(() => zako.MonsterUIView != null && zako.MonsterUIView.HpBar.fillAmount < 1, 10);
+		// 二周目のステージ 0 は体力 20 の 16 倍、一発 110
+		Assert.Equal(1 - 110f / 320, zako.MonsterUIView.HpBar.fillAmount, 3);
+	}
+}
