@@ -6,21 +6,12 @@ using Xunit;
 
 public class MainSceneFightTests : World
 {
-	RunGameManager Run_ { get { return RunGameManager.Instance; } }
-	Jumper Player { get { return Run_.CurrentPlayableCharacters[0]; } }
 	TekiScript[] Teki { get { return UnityEngine.Object.FindObjectsOfType<TekiScript>(); } }
 
-	/// <summary>体力を上げたセーブでラン（mode -1 は通常、0 以上はそのステージのチャレンジ）を始め、話があれば読みとばして 1 秒走る</summary>
+	/// <summary>ランを始めて 1 秒走る</summary>
 	void Start(int mode = -1, int gunLv = 0)
 	{
-		Boot("TitleScene");
-		Data.GameData.HpLv = 20;
-		Data.GameData.GunDamageLv = gunLv;
-		Data.ModeStage = mode;
-		Data.ChallengeHpBai = 1;
-		EngineDriver.LoadScene("MainScene");
-		Run("wait 0.1");
-		while (Run_.Status == EN_GAME_STATUS.GROUND_OK) Run("tap StageStartStory(Clone) OnTap", "wait 0.02");
+		StartRun(mode, g => g.GunDamageLv = gunLv);
 		Run("wait 0.9");
 	}
 

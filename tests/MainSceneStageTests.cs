@@ -6,18 +6,10 @@ using Xunit;
 public class MainSceneStageTests : World
 {
 	const string Story = "tap StageStartStory(Clone) OnTap";
-	RunGameManager Run_ { get { return RunGameManager.Instance; } }
 
-	// ラン（mode -1 は通常、0 以上はそのステージのチャレンジ）を始め、話があれば読みとばす
 	void Start(int mode = -1, int hpLv = 20)
 	{
-		Boot("TitleScene");
-		Data.GameData.HpLv = hpLv;
-		Data.ModeStage = mode;
-		Data.ChallengeHpBai = 1;
-		EngineDriver.LoadScene("MainScene");
-		Run("wait 0.1");
-		while (Run_.Status == EN_GAME_STATUS.GROUND_OK) Run(Story, "wait 0.02");
+		StartRun(mode, g => g.HpLv = hpLv);
 	}
 
 	// 出ている敵をみな撃ちたおす

@@ -5,22 +5,12 @@ using Xunit;
 
 public class MainSceneTests : World
 {
-	RunGameManager Run_ { get { return RunGameManager.Instance; } }
-	Jumper Player { get { return Run_.CurrentPlayableCharacters[0]; } }
 	float Y { get { return Player.transform.position.y; } }
 
-	/// <summary>体力を上げたセーブでラン（mode -1 は通常、0 以上はそのステージのチャレンジ）を始めて 1 秒走る</summary>
+	/// <summary>ランを始めて 1 秒走る</summary>
 	void Start(int mode = -1, int jumpLv = 0, int stageClearNo = 0)
 	{
-		Boot("TitleScene");
-		Data.GameData.HpLv = 20;
-		Data.GameData.JumpLv = jumpLv;
-		Data.GameData.StageClearNo = stageClearNo;
-		Data.ModeStage = mode;
-		Data.ChallengeHpBai = 1;
-		EngineDriver.LoadScene("MainScene");
-		Run("wait 0.1");
-		while (Run_.Status == EN_GAME_STATUS.GROUND_OK) Run("tap StageStartStory(Clone) OnTap", "wait 0.02");
+		StartRun(mode, g => { g.JumpLv = jumpLv; g.StageClearNo = stageClearNo; });
 		Run("wait 0.9");
 	}
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using MoreMountains.InfiniteRunnerEngine;
 using UnityEngine;
 using Xunit;
 
@@ -20,12 +21,27 @@ public abstract class World : IDisposable
 
 	protected string SaveFile { get { return Path.Combine(DataDir, "PDATA.bin"); } }
 	protected PlayerDataManagerScript Data { get { return PlayerDataManagerScript.Instance; } }
+	protected RunGameManager Run_ { get { return RunGameManager.Instance; } }
+	protected Jumper Player { get { return Run_.CurrentPlayableCharacters[0]; } }
 
 	/// <summary>プログラムの起動と同じ: 世界を作り直してシーン scene を組み立て、最初のフレームを回す</summary>
 	protected void Boot(string scene)
 	{
 		Host.Boot(scene);
 		Run("wait 0.02");
+	}
+
+	/// <summary>体力を上げたセーブ（save で変えられる）でラン（mode -1 は通常、0 以上はそのステージのチャレンジ）を始め、話があれば読みとばす</summary>
+	protected void StartRun(int mode, Action<GameDataClass> save = null)
+	{
+		Boot("TitleScene");
+		Data.GameData.HpLv = 20;
+		save?.Invoke(Data.GameData);
+		Data.ModeStage = mode;
+		Data.ChallengeHpBai = 1;
+		EngineDriver.LoadScene("MainScene");
+		Run("wait 0.1");
+		while (Run_.Status == EN_GAME_STATUS.GROUND_OK) Run("tap StageStartStory(Clone) OnTap", "wait 0.02");
 	}
 
 	/// <summary>ホストの命令を順に実行し、前の Run から表示されたものを返す</summary>
