@@ -100,6 +100,21 @@ public class MainSceneFightTests : World
 	}
 
 	[Fact]
+	public void TheGunShootsDownTheShotsThatCanBeShotDown()
+	{
+		Start(2);
+		Run_.PlayerData.HpCt = 1000;
+		TekiAtkOkTamaScript ok = null;
+		RunUntil(() => (ok = UnityEngine.Object.FindObjectOfType<TekiAtkOkTamaScript>()) != null);
+		Assert.Null(ok.SSRoot.PartsHide);
+		// 弾を銃の高さの前へ置く
+		ok.transform.position = new Vector3(3, Player.AtkPosition.transform.position.y, 0);
+		RunUntil(() => ok.SSRoot.PartsHide != null && ok.SSRoot.PartsHide[0], 0.6f);
+		Run("wait 0.2");
+		Assert.True(ok == null);
+	}
+
+	[Fact]
 	public void AHitTakesALifeAndBlinksThePlayerWhileItIsInvincible()
 	{
 		Start(4);
