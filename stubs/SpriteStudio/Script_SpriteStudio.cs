@@ -7,12 +7,11 @@ public class Script_SpriteStudio_Root : MonoBehaviour
 {
 	public enum PlayStyle { NO_CHANGE }
 
-	/// <summary>アニメーション 1 本: 名前、長さ（フレーム）、ユーザーデータのキー（フレーム → 数値）</summary>
+	/// <summary>アニメーション 1 本: 名前、長さ（フレーム、毎秒 60）、ユーザーデータのキー（フレーム → 数値）</summary>
 	public class Animation
 	{
 		public string Name;
 		public int Frames = 1;
-		public int FramePerSecond = 60;
 		public Dictionary<int, int> UserData = new Dictionary<int, int>();
 	}
 
@@ -88,7 +87,7 @@ public class Script_SpriteStudio_Root : MonoBehaviour
 		Animation a = Animations[AnimationNo];
 		int no = AnimationNo;
 		float from = frame;
-		frame += Time.deltaTime * a.FramePerSecond * rate;
+		frame += Time.deltaTime * 60 * rate;
 		UserDataAt((int)from, (int)System.Math.Min(frame, a.Frames - 1));
 		if (AnimationNo != no || frame < a.Frames) return;
 		if (countLeft == 0 || --countLeft > 0)

@@ -59,19 +59,10 @@ namespace UnityEngine
 	{
 		public static Vector2 gravity = new Vector2(0, -9.81f);
 		static HashSet<(Collider2D, Collider2D)> inside = new HashSet<(Collider2D, Collider2D)>();
-		static HashSet<(int, int)> ignored = new HashSet<(int, int)>();
 
-		/// <summary>ホストの設定: この二つのレイヤーは当たらない</summary>
-		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true)
-		{
-			if (ignore) { ignored.Add((layer1, layer2)); ignored.Add((layer2, layer1)); }
-			else { ignored.Remove((layer1, layer2)); ignored.Remove((layer2, layer1)); }
-		}
-
-		internal static void Reset() { inside.Clear(); ignored.Clear(); gravity = new Vector2(0, -9.81f); }
+		internal static void Reset() { inside.Clear(); gravity = new Vector2(0, -9.81f); }
 
 		static Collider2D[] Colliders() { return Object.FindObjectsOfType<Collider2D>().Where(c => c.enabled).ToArray(); }
-		static bool Hits(Collider2D a, Collider2D b) { return !ignored.Contains((a.gameObject.layer, b.gameObject.layer)); }
 		static bool Overlap(Bounds a, Bounds b, float margin)
 		{
 			return System.Math.Abs(a.center.x - b.center.x) < a.extents.x + b.extents.x + margin
@@ -99,7 +90,7 @@ namespace UnityEngine
 					Bounds cb = c.bounds;
 					foreach (Collider2D s in cols)
 					{
-						if (s.isTrigger || s.attachedRigidbody == b || !Hits(c, s)) continue;
+						if (s.isTrigger || s.attachedRigidbody == b) continue;
 						Bounds sb = s.bounds;
 						float top = sb.center.y + sb.extents.y, bottom = cb.center.y - cb.extents.y;
 						if (Overlap(cb, sb, 0) && bottom - dy >= top - 0.05f) push = System.Math.Max(push, top - bottom);
@@ -117,7 +108,7 @@ namespace UnityEngine
 				for (int j = i + 1; j < cols.Length; j++)
 				{
 					Collider2D a = cols[i], c = cols[j];
-					if (!a.isActiveAndEnabled || !c.isActiveAndEnabled || !Hits(a, c)) continue;
+					if (!a.isActiveAndEnabled || !c.isActiveAndEnabled) continue;
 					Rigidbody2D ra = a.attachedRigidbody, rc = c.attachedRigidbody;
 					if ((ra == null && rc == null) || ra == rc) continue;
 					bool trigger = a.isTrigger || c.isTrigger;
