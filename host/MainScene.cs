@@ -20,6 +20,7 @@ public static partial class Host
 		Camera cam = Obj("Main Camera").AddComponent<Camera>();
 		cam.transform.position = new Vector3(2, -1, -10);
 		GameObject ui = Obj("UI Root");
+		ui.transform.localScale = Vector3.one * (2f / 960);	// NGUI の UIRoot の縮尺: 高さ 960 の画面を UI カメラの高さ 2 に
 		GameObject uiCam = Obj("Camera", ui);
 		uiCam.layer = 5;
 		uiCam.AddComponent<Camera>().orthographicSize = 1f;
@@ -46,7 +47,7 @@ public static partial class Host
 			Ground("Water2", 24, new[] { 0f, 24 }, null, 0, 0, EN_ITEM_KIND.COIN_SILVER, 6) };
 		GameObject[] skyBase = { Ground("Sky1", 24, new float[0], null, 0, 0, EN_ITEM_KIND.COIN_SILVER, 6, EN_ITEM_KIND.COIN_GOLD, 12),
 			Ground("Sky2", 24, new float[0], null, 0, 0, EN_ITEM_KIND.COIN_SILVER, 6) };
-		Sprite[] groundSprites = { new Sprite(), new Sprite(), new Sprite() };
+		Sprite[] groundSprites = { new Sprite { name = "ground_left" }, new Sprite { name = "ground_right" }, new Sprite { name = "ground_center" } };
 		var atkObjs = AtkObjs();
 		stage.StageDatas = new StageDataClass[15];
 		for (int i = 0; i < stage.StageDatas.Length; i++)

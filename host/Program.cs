@@ -63,7 +63,7 @@ public static partial class Host
 		return true;
 	}
 
-	/// <summary>表示中のラベルの文字とスプライトの名前を、オブジェクトのパスと並べて出す</summary>
+	/// <summary>表示中のラベルの文字と、スプライト（UI と世界の）の名前を、オブジェクトのパスと並べて出す</summary>
 	static void Show()
 	{
 		foreach (UIWidget w in UnityEngine.Object.FindObjectsOfType<UIWidget>().Where(w => w.enabled))
@@ -71,6 +71,8 @@ public static partial class Host
 			if (w is UILabel l) Console.WriteLine(PathOf(w.transform) + ": " + l.text.Replace("\n", "\\n"));
 			else if (w is UISprite s) Console.WriteLine(PathOf(w.transform) + ": [" + s.spriteName + "]");
 		}
+		foreach (SpriteRenderer r in UnityEngine.Object.FindObjectsOfType<SpriteRenderer>().Where(r => r.enabled && r.sprite != null))
+			Console.WriteLine(PathOf(r.transform) + ": [" + r.sprite.name + "]");
 	}
 
 	/// <summary>名前 name のアクティブなオブジェクト。"NAME#N" は同じ名前のもののうち作った順で N 番目（0 から）</summary>

@@ -97,6 +97,15 @@ public class MainSceneFightTests : World
 		float up = giza.transform.position.y - y;
 		Run("wait 0.5");
 		Assert.True(up > 0.5f && giza.transform.position.y - y < up - 0.5f, y + " " + up + " " + giza.transform.position.y);
+
+		// ステージ 8 のザコの墨は画面の左の端に出ても、その時間のあいだ残る
+		Start(8);
+		Run_.PlayerData.GunDamage = 0;
+		GameObject sumi = null;
+		RunUntil(() => (sumi = GameObject.Find("TekiSumi(Clone)")) != null, 15);
+		sumi.transform.localPosition = new Vector3(-300, 0, 0);
+		Run("wait 1.5");
+		Assert.True(sumi.activeSelf);
 	}
 
 	[Fact]
@@ -137,15 +146,17 @@ public class MainSceneFightTests : World
 	}
 
 	[Fact]
-	public void LosingTheLastLifeEndsTheRun()
+	public void LosingTheLastLifeEndsTheRunWhichCountsDownToThePresent()
 	{
 		Start(4);
+		Data.GameData.TutorialSt = -1;
+		Data.GameData.MovieKoukokuCt = 1;
 		Run_.PlayerData.HpCt = 1;
 		Assert.Contains("[sound] SE_DIE", RunUntil(() => Run_.Status == EN_GAME_STATUS.GAMEOVER));
 		Assert.Equal(0, Run_.PlayerData.HpCt);
 		Assert.True(Player.Die_Flg);
 		Assert.Contains("[scene] ResultScene", Run("wait 2.1"));
-		Assert.Equal(1ul, Data.GameData.PlayCt);
+		Assert.Contains("/UI Root/PresentButton: [button_present]", Run("wait 0.1", "show"));
 	}
 
 	[Fact]
@@ -186,6 +197,34 @@ public class MainSceneFightTests : World
 		Assert.Equal(-3f, Player.transform.position.y, 1);
 		Assert.Equal(EN_GAME_STATUS.RUN, Run_.Status);
 		Assert.True(points >= 100, points.ToString());
+	}
+
+	[Fact]
+	public void FallingOffDuringAStageChangeEndsTheRunOnce()
+	{
+		// 陸のステージ 10 から話のない陸の 11 へ（跳んで穴をこえる）
+		Start(10, 20);
+		Data.ModeStage = -1;
+		for (int i = 0; i < 1500 && Run_.Status != EN_GAME_STATUS.STAGE_CHANGE; i++) Run(Player.transform.position.y < -2.95f ? "press" : "release", "wait 0.02");
+		Player.transform.position = new Vector3(0, -20, 0);
+		Assert.Contains("[scene] ResultScene", Run("wait 2.5"));
+		Assert.Equal(1ul, Data.GameData.PlayCt);
+		Assert.Equal(Data.KonkaiPoint, Data.GameData.Point);
+	}
+
+	[Fact]
+	public void TheGroundGoesOnAcrossAChangeToAStageOfTheSameKind()
+	{
+		// 陸のステージ 0 から 1 へ、Ground1 が最後に敷かれたところで（跳びつづけて穴をこえる）
+		Start(0);
+		Data.ModeStage = -1;
+		Run_.PlayerData.HpCt = 100;
+		Run_.PlayerData.GunDamage = 5;
+		Action hop = () => Run(Player.transform.position.y < -2.95f ? "press" : "release", "tap StageStartStory(Clone) OnTap", "wait 0.1");
+		for (int i = 0; i < 300 && Run_.StageNo == 0; i++) hop();
+		for (int i = 0; i < 150; i++) hop();
+		Assert.Equal(1, Run_.StageNo);
+		Assert.True(Run_.CheckHaikeiMove(), Run_.Status.ToString());
 	}
 
 	[Fact]

@@ -71,7 +71,7 @@ public class MainSceneStageTests : World
 		Assert.Equal(EN_GAME_STATUS.GAMEOVER, Run_.Status);
 		HakaScript haka = Object.FindObjectOfType<HakaScript>();
 		Assert.Equal(Run_.CurrentPlayableCharacters[0].transform.position.x, haka.transform.position.x);
-		Assert.Equal("sihouette_girl_grave_1", haka.GetComponentsInChildren<SpriteRenderer>().Last().sprite.name);
+		Assert.Contains("/Haka(Clone)/Num/SpriteChar(Clone): [sihouette_girl_grave_1]", Run("show"));
 		Assert.Contains("[scene] ResultScene", Run("wait 2.1"));
 		Assert.False(Data.StageClearFlg);
 		Assert.Equal(1, Data.GameData.NowStageDieCt);

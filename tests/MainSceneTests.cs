@@ -39,6 +39,14 @@ public class MainSceneTests : World
 	}
 
 	[Fact]
+	public void ThePlayerStandsOnTheGroundWhileTheRunIsSetUp()
+	{
+		Boot("TitleScene");
+		EngineDriver.LoadScene("MainScene");
+		for (int i = 0; i < 10; i++) { Run("wait 0.01"); Assert.Equal(-3f, Y, 2); }
+	}
+
+	[Fact]
 	public void PressJumpsAgainInTheAirWithItsEffectAndAnEarlyReleaseCutsTheJumpShort()
 	{
 		Start();
@@ -103,7 +111,7 @@ public class MainSceneTests : World
 	}
 
 	[Fact]
-	public void HeartAndGunItemsAreTaken()
+	public void HeartAndGunItemsAreTakenAndTheHeartComesBackWithItsGround()
 	{
 		Start(1, stageClearNo: 2);
 		Run_.PlayerData.HpCt = 3;
@@ -114,6 +122,11 @@ public class MainSceneTests : World
 		for (int i = 0; i < 40 && !shown.Contains("SE_HEAL"); i++) { hp = Run_.PlayerData.HpCt; shown = Run("wait 0.05"); }
 		Assert.Contains("[sound] SE_HEAL", shown);
 		Assert.Equal(hp + 1, Run_.PlayerData.HpCt);
+		// 地面がひとまわりしてまた来ればハートも戻る（穴は跳んでこえる）
+		Data.ModeStage = -1;
+		shown = "";
+		for (int i = 0; i < 120; i++) shown += Run(Y < -2.95f ? "press" : "release", "wait 0.1");
+		Assert.Contains("[sound] SE_HEAL", shown);
 	}
 
 	[Fact]

@@ -94,7 +94,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 		{
 			if(ground != NowGround){
 				NowGround = ground;
-				NextNo = 0;
+				NextNo = ground.IndexOf(LastGround) + 1;		//同じ地面のステージなら続きから
 			}
 			foreach(GameObject go in AllGround){
 				if(go.activeSelf && Edge(go, true) < RecycleLeftX) go.SetActive(false);
@@ -109,6 +109,9 @@ namespace MoreMountains.InfiniteRunnerEngine
 				pos.x += x - Edge(go, false);
 				go.transform.position = pos;
 				LastGround = go;
+				foreach(Transform t in go.GetComponentsInChildren<Transform>(true)){
+					if(t.CompareTag("HeartTag")) t.gameObject.SetActive(true);	//取られたハートも戻す
+				}
 				GroundPatternScript gp = go.GetComponent<GroundPatternScript>();
 				if(gp != null) gp.SetItem();
 			}

@@ -85,7 +85,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 			CurrentPlayableCharacters.Add(player);
 			player.SetInitialPosition(PlayerStartPos);
 			player.SetPlayerData(PlayerData.JumpCt);
-			player.ChangeStage(NowStageKind);
+			player.GetComponent<Rigidbody2D>().isKinematic = true;	//地面ができるまで落とさない
 
 			MultiPooler.MakeGround(StageCtlSc);
 			SetStatus(EN_GAME_STATUS.BEFORE_RUN);
@@ -132,6 +132,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 		{
 			if(Status == EN_GAME_STATUS.GROUND_OK && !StageSetFlg){
 				StageSetFlg = true;
+				CurrentPlayableCharacters[0].ChangeStage(NowStageKind);
 				StageCtlSc.SetStageNo(StageNo, true);
 				StartStory();
 			}
@@ -283,6 +284,9 @@ namespace MoreMountains.InfiniteRunnerEngine
 			StageCtlSc.ZoomModosuFunc();
 			SetStatus(EN_GAME_STATUS.STAGE_CHANGE);
 			yield return new WaitForSeconds(1f);
+			if(Status == EN_GAME_STATUS.GAMEOVER){
+				yield break;	//待つあいだに死んだ
+			}
 			//倒したボスのウェーブをしまう（次の周回でまた出せるように）
 			StageCtlSc.NotActiveOldWaveObj();
 			StageCtlSc.SetStageNo(StageNo);
@@ -501,6 +505,11 @@ namespace MoreMountains.InfiniteRunnerEngine
 			//はじめてのランの後はリザルトの操作説明
 			if(PDataMSc.GameData.TutorialSt == (int)enTutorialSt.Start){
 				PDataMSc.GameData.TutorialSt = 1;
+			}else{
+				//広告とレビューまでの残り（はじめてのランは操作説明の 100 ポイントのページで減らす）
+				if(PDataMSc.GameData.ZenmenKoukokuCt > 0) PDataMSc.GameData.ZenmenKoukokuCt--;
+				if(PDataMSc.GameData.MovieKoukokuCt > 0) PDataMSc.GameData.MovieKoukokuCt--;
+				if(PDataMSc.GameData.ReviewCt > 0) PDataMSc.GameData.ReviewCt--;
 			}
 			PDataMSc.SaveData();
 			StartCoroutine(ResultCoroutine());
