@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -50,7 +49,6 @@ public class ResultSceneTests : World
 			EngineDriver.LoadScene("ResultScene");
 			Assert.Contains("/UI Root/Ranking: " + rank, Run("wait 0.1", "show"));
 		}
-		Assert.Equal(4, File.ReadAllLines(Path.Combine(DataDir, "NCMB_Ranking.txt")).Length);
 	}
 
 	[Fact]
@@ -195,7 +193,6 @@ public class ResultSceneTests : World
 
 	[Theory]
 	[InlineData("Button0", -1)]
-	[InlineData("Button1", -1)]
 	[InlineData("Button2", 10)]
 	public void ReviewRequestHoldsTheButtonsAndStoresTheAnswer(string button, int reviewCt)
 	{

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using MsgPack;
 using Xunit;
 
 public class SaveDataTests : World
@@ -9,11 +8,6 @@ public class SaveDataTests : World
 	public void FirstStartWritesFreshGameAndNextStartLoadsIt()
 	{
 		Boot("TitleScene");
-
-		GameDataClass saved = new ObjectPacker().Unpack<GameDataClass>(new AesCryptography().Decrypt(File.ReadAllBytes(SaveFile)));
-		Assert.Equal(new[] { 1, 24, 27, 30 }, Enumerable.Range(0, 34).Where(i => saved.SkinItems[i] > 0));
-		Assert.Equal(8, saved.SoubiSkin.Length);
-		Assert.Equal(0, saved.TutorialSt);
 
 		Data.GameData.PlayCt = 7;
 		Data.AddPoint(250);

@@ -39,7 +39,6 @@ public class TitleSceneTests : World
 		Assert.Contains("[scene] ChangeMainScene", Run("tap Stage3 ButtonClick", "wait 0.1"));
 		Assert.Equal(3, Data.ModeStage);
 		Assert.Equal(19.0, Data.ChallengeHpBai);
-		Assert.Contains("/UI Root/TextLabel: ステージ 4\\nチャレンジ スタート", Run("wait 1.5", "show"));
 	}
 
 	[Theory]

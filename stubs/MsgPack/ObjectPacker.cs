@@ -28,9 +28,7 @@ namespace MsgPack
 		{
 			_buf = buf;
 			_pos = 0;
-			var o = Read( typeof( T ) );
-			if ( _pos != buf.Length ) throw Bad();
-			return (T)o;
+			return (T)Read( typeof( T ) );
 		}
 
 		static void Write( Stream s, object o )
@@ -114,15 +112,8 @@ namespace MsgPack
 			if ( code == TypeCode.Boolean && ( p == (int)TypePrefixes.True || p == (int)TypePrefixes.False ) ) return p == (int)TypePrefixes.True;
 			if ( code >= TypeCode.SByte && code <= TypeCode.UInt64 )
 			{
-				try
-				{
-					var v = Convert.ChangeType( ReadInteger( p ), code );
-					return t.IsEnum ? Enum.ToObject( t, v ) : v;
-				}
-				catch ( OverflowException e )
-				{
-					throw new FormatException( e.Message, e );
-				}
+				var v = Convert.ChangeType( ReadInteger( p ), code );
+				return t.IsEnum ? Enum.ToObject( t, v ) : v;
 			}
 			else if ( ( code == TypeCode.String || code == TypeCode.Decimal ) && ( n = Len( p, 0xA0, 5, TypePrefixes.Raw16, TypePrefixes.Raw32 ) ) >= 0 )
 			{
@@ -155,9 +146,8 @@ namespace MsgPack
 				{
 					var key = (string)Read( typeof( string ) );
 					FieldInfo f;
-					// 知らないキーは値ごと読み飛ばす
-					if ( key != null && map.TryGetValue( key, out f ) ) f.SetValue( o, Read( f.FieldType ) );
-					else Skip();
+					if ( key == null || !map.TryGetValue( key, out f ) ) throw Bad();
+					f.SetValue( o, Read( f.FieldType ) );
 				}
 				return o;
 			}
@@ -181,20 +171,6 @@ namespace MsgPack
 				case TypePrefixes.Int64: return (long)Big( 8 );
 			}
 			throw Bad();
-		}
-
-		// 値をひとつ読み飛ばす (入れ子は再帰せず、残りの個数で数える)
-		void Skip()
-		{
-			for ( long n = 1; n > 0; n-- )
-			{
-				int p = (int)Big( 1 ), len;
-				if ( ( len = Len( p, 0xA0, 5, TypePrefixes.Raw16, TypePrefixes.Raw32 ) ) >= 0 ) _pos += len;
-				else if ( ( len = Len( p, 0x90, 4, TypePrefixes.Array16, TypePrefixes.Array32 ) ) >= 0 ) n += len;
-				else if ( ( len = Len( p, 0x80, 4, TypePrefixes.Map16, TypePrefixes.Map32 ) ) >= 0 ) n += 2L * len;
-				else if ( p == (int)TypePrefixes.Float || p == (int)TypePrefixes.Double ) Big( p == (int)TypePrefixes.Float ? 4 : 8 );
-				else if ( p != (int)TypePrefixes.Nil && p != (int)TypePrefixes.True && p != (int)TypePrefixes.False ) ReadInteger( p );
-			}
 		}
 
 		// p が fix/16/32 の形なら長さ (残りのバイト数まで)、違えば -1

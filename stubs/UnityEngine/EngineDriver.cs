@@ -24,7 +24,6 @@ namespace UnityEngine
 
 		/// <summary>LayerMask.NameToLayer が引くレイヤー名の表（ホストが埋める）</summary>
 		public static string[] LayerNames = new string[32];
-		public static string SceneName { get; private set; }
 
 		/// <summary>シーン名ごとの組み立て（Unity がシーンを読む代わり）</summary>
 		public static void RegisterScene(string sceneName, Action builder) { builders[sceneName] = builder; }
@@ -46,7 +45,6 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in objects.ToArray())
 				if (go.transform.parent == null && !go.persistent) DestroyNow(go);
-			SceneName = sceneName;
 			Console.WriteLine("[scene] " + sceneName);
 			Action b;
 			if (builders.TryGetValue(sceneName, out b)) Build(b);
@@ -106,7 +104,6 @@ namespace UnityEngine
 					loading = null;
 					LoadScene(nextScene);
 					op.progress = 1f;
-					op.isDone = true;
 				}
 			}
 		}
@@ -116,7 +113,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in objects) { go.alive = false; foreach (Component c in go.comps) c.alive = false; }
 			objects.Clear(); coroutines.Clear(); destroys.Clear(); pending.Clear(); builders.Clear();
-			deferDepth = 0; loading = null; nextScene = null; SceneName = null; Physics2D.Reset(); Random.Reset();
+			deferDepth = 0; loading = null; nextScene = null; Physics2D.Reset(); Random.Reset();
 			frame = 0; realTime = 0; fixedTime = 0;
 			Time.time = 0; Time.timeScale = 1f; Time.deltaTime = 0;
 			Application.frameRate = 60;
@@ -239,7 +236,6 @@ namespace UnityEngine
 			else if (o is Component c)
 			{
 				Deactivate(c);
-				if (c.awoken) Call(c, "OnDestroy");
 				if (c is MonoBehaviour m) StopCoroutines(m);
 				c.alive = false;
 				if (!(c is Transform)) c.go.comps.Remove(c);
@@ -268,8 +264,6 @@ namespace UnityEngine
 				if (co.done || co.steppedFrame == frame || (co.wait is WaitForEndOfFrame) != endOfFrame) continue;
 				object w = co.wait;
 				bool ready = w is WaitForSeconds ? Time.time >= co.waitUntil - 1e-5f
-					: w is Coroutine c ? c.done
-					: w is AsyncOperation a ? a.isDone
 					: true;
 				if (ready) Step(co);
 			}
@@ -283,7 +277,6 @@ namespace UnityEngine
 				IEnumerator e = co.stack.Peek();
 				if (!e.MoveNext()) { co.stack.Pop(); continue; }
 				object w = e.Current;
-				if (w is IEnumerator nested) { co.stack.Push(nested); continue; }
 				co.wait = w;
 				if (w is WaitForSeconds s) co.waitUntil = Time.time + s.seconds;
 				return;
@@ -328,7 +321,7 @@ namespace UnityEngine
 		{
 			for (Type t = from.GetType(); t != typeof(Component) && t != typeof(Object); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if ((f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsNotSerialized && !f.IsInitOnly)
+					if ((f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsInitOnly)
 						f.SetValue(to, CopyValue(f.GetValue(from), map));
 		}
 

@@ -74,7 +74,6 @@ namespace UnityEngine
 	{
 		public bool allowSceneActivation { get; set; } = true;
 		public float progress { get; internal set; }
-		public bool isDone { get; internal set; }
 	}
 }
 

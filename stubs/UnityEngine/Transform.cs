@@ -1,10 +1,9 @@
 // Unity エンジンの代わり（stand-in）: Transform の親子関係と位置・回転・拡大
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		[SerializeField] Vector3 m_LocalPosition;
 		[SerializeField] Quaternion m_LocalRotation = Quaternion.identity;
@@ -65,7 +64,5 @@ namespace UnityEngine
 			return t;
 		}
 		public Transform FindChild(string path) { return Find(path); }
-
-		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 	}
 }

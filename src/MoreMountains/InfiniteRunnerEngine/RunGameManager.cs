@@ -393,7 +393,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 		/// </summary>
 		public void PlayerDamage(Jumper player)
 		{
-			if(player == null || player.GetMutekiFlg() || player.Die_Flg || !CheckHaikeiMove()){
+			if(player.GetMutekiFlg() || player.Die_Flg || !CheckHaikeiMove()){
 				return;
 			}
 			PlayerData.HpCt--;
@@ -418,7 +418,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 			if(slot < 0){
 				return;
 			}
-			Entity_StageTakaraData.Param row = PDataMSc.ExStageTakaraData.param[Mathf.Min(LoopStageNo, PDataMSc.ExStageTakaraData.param.Count - 1)];
+			Entity_StageTakaraData.Param row = PDataMSc.ExStageTakaraData.param[LoopStageNo];
 			EN_SKIN_KIND[][] items = { row.L4_Items, row.L3_Items, row.L2_Items, row.L1_Items };
 			float[][] kaku = { row.L4_DropKaku, row.L3_DropKaku, row.L2_DropKaku, row.L1_DropKaku };
 			for(int i=0;i<items.Length;i++){
