@@ -205,7 +205,7 @@ public class MainSceneFightTests : World
 		// 陸のステージ 10 から話のない陸の 11 へ（跳んで穴をこえる）
 		Start(10, 20);
 		Data.ModeStage = -1;
-		for (int i = 0; i < 1500 && Run_.Status != EN_GAME_STATUS.STAGE_CHANGE; i++) Run(Player.transform.position.y < -2.95f ? "press" : "release", "wait 0.02");
+		Hop(30, () => Run_.Status == EN_GAME_STATUS.STAGE_CHANGE);
 		Player.transform.position = new Vector3(0, -20, 0);
 		Assert.Contains("[scene] ResultScene", Run("wait 2.5"));
 		Assert.Equal(1ul, Data.GameData.PlayCt);
@@ -220,9 +220,8 @@ public class MainSceneFightTests : World
 		Data.ModeStage = -1;
 		Run_.PlayerData.HpCt = 100;
 		Run_.PlayerData.GunDamage = 5;
-		Action hop = () => Run(Player.transform.position.y < -2.95f ? "press" : "release", "tap StageStartStory(Clone) OnTap", "wait 0.1");
-		for (int i = 0; i < 300 && Run_.StageNo == 0; i++) hop();
-		for (int i = 0; i < 150; i++) hop();
+		Hop(30, () => Run_.StageNo != 0);
+		Hop(15);
 		Assert.Equal(1, Run_.StageNo);
 		Assert.True(Run_.CheckHaikeiMove(), Run_.Status.ToString());
 	}

@@ -124,9 +124,7 @@ public class MainSceneTests : World
 		Assert.Equal(hp + 1, Run_.PlayerData.HpCt);
 		// 地面がひとまわりしてまた来ればハートも戻る（穴は跳んでこえる）
 		Data.ModeStage = -1;
-		shown = "";
-		for (int i = 0; i < 120; i++) shown += Run(Y < -2.95f ? "press" : "release", "wait 0.1");
-		Assert.Contains("[sound] SE_HEAL", shown);
+		Assert.Contains("[sound] SE_HEAL", Hop(12));
 	}
 
 	[Fact]

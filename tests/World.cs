@@ -44,6 +44,15 @@ public abstract class World : IDisposable
 		while (Run_.Status == EN_GAME_STATUS.GROUND_OK) Run("tap StageStartStory(Clone) OnTap", "wait 0.02");
 	}
 
+	/// <summary>地面にいれば跳んで（穴をこえて）話が出ればめくりながら、until が成り立つまで（長くても seconds 秒）走り、表示されたものを返す</summary>
+	protected string Hop(float seconds, Func<bool> until = null)
+	{
+		string shown = "";
+		for (float t = 0; t < seconds && (until == null || !until()); t += 0.1f)
+			shown += Run(Player.transform.position.y < -2.95f ? "press" : "release", "tap StageStartStory(Clone) OnTap", "wait 0.1");
+		return shown;
+	}
+
 	/// <summary>ホストの命令を順に実行し、前の Run から表示されたものを返す</summary>
 	protected string Run(params string[] commands)
 	{
