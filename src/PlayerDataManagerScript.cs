@@ -396,14 +396,19 @@ public class PlayerDataManagerScript : SingletonMonoBehaviour<PlayerDataManagerS
         }
         catch (IOException e)
         {
-            // Only IO and format errors lead to a fresh game. Other exceptions from decrypting or
-            // unpacking reach the caller.
+            // An IO or format error, or any other error from decrypting or unpacking, leads to a
+            // fresh game.
             Debug.LogError("Err = " + e.Message);
             bnAns = true;
         }
         catch (FormatException ex)
         {
             Debug.LogError("PlayerData FormatError: " + ex.Message);
+            bnAns = true;
+        }
+        catch (Exception ex)
+        {
+            Debug.LogError("PlayerData Error: " + ex.Message);
             bnAns = true;
         }
         return bnAns;

@@ -694,7 +694,7 @@ public class ResultManagerScript : MonoBehaviour
         string sz_temp2;
         string sz_temp3;
         // Same count as the reward uses, so "5 - mod" is how many more watches until the bonus,
-        // between 1 and 4 here.
+        // between 1 and 5 here.
         int mod = PDataMSc.GameData.MovieMitaCt % 5;
         ulong movie_plus_point = 0;
         int movie_plus_defaultticket = 0;
@@ -703,7 +703,7 @@ public class ResultManagerScript : MonoBehaviour
         // reward that is not given.
         if (PDataMSc.GameData.StageClearNo >= 46)
         {
-            if (mod == 0)
+            if (mod == 0 && PDataMSc.GameData.MovieMitaCt != 0)
             {
                 sz_temp3 = "" + movie_plus_defaultticket + " シルエットポイント";
                 //-- おまけ発動---

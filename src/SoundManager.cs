@@ -179,7 +179,7 @@ public class SoundManager : SingletonMonoBehaviour<SoundManager> {
 		}
 
 		//既に再生中だったら同じBGMは再生しない
-		if (BGMIntrosource.clip == BGM[index])
+		if (BGMIntrosource.clip == BGM[index] && BGMIntrosource.isPlaying)
 		{
 			return;
 		}
@@ -211,13 +211,13 @@ public class SoundManager : SingletonMonoBehaviour<SoundManager> {
 
 	public void StopBGM()
     {
-        if (BGMLoopsource.isPlaying)
+        if (BGMLoopsource.clip != null)
         {
             BGMLoopsource.Stop();
             BGMLoopsource.clip = null;
         }
 
-		if (BGMIntrosource.isPlaying)
+		if (BGMIntrosource.clip != null)
 		{
 			BGMIntrosource.Stop();
 			BGMIntrosource.clip = null;

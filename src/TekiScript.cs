@@ -265,6 +265,7 @@ public class TekiScript : MonoBehaviour
         {
             BaseAtkKankaku = AtkKankaku;
         }
+        AtkKankaku = BaseAtkKankaku;
 
         // Init is followed by BASE_MOVE and then BATTLE; Update only counts attacks in BATTLE, and
         // everything at DIE_MOVE or above is treated as dead.
@@ -582,7 +583,7 @@ public class TekiScript : MonoBehaviour
 
     public void AtariTama(decimal damage, bool luncher_flg=false)
     {
-		if (Teki_Status >= EN_TEKI_STATUS.DIE_MOVE)
+		if (Teki_Status >= EN_TEKI_STATUS.DIE)
 		{
 			return;
 		}
@@ -599,7 +600,7 @@ public class TekiScript : MonoBehaviour
         }
 
         // Hp is clamped to 0, so overkill damage still ends in exactly one DieFunc; later hits
-        // return early once the status reaches DIE_MOVE.
+        // return early once DieFunc has set the status to DIE.
         Hp -= damage;
         if (Hp <= 0)
         {

@@ -114,7 +114,8 @@ public class WaveObjScript : MonoBehaviour {
 
         MsTimeCt    = 0;
         ZenmetuFlg  = false;
-        StageClearFlg = false;
+        // Only the last wave checks for the stage clear.
+        StageClearFlg = !lastwave;
         //オブジェを有効にする
         WaveOnOff(true);
         for (int ii = 0; ii < TekiCt; ii++)

@@ -16,6 +16,7 @@ public class YukaFallScript : MonoBehaviour {
         this.gameObject.transform.localPosition = InitPos;
         // Kinematic keeps the piece fixed in place until a player stands on it.
         this.gameObject.GetComponent<Rigidbody2D>().isKinematic = true;
+        this.gameObject.GetComponent<Rigidbody2D>().velocity = Vector2.zero;
         FallFlg = false;
     }
 

@@ -28,9 +28,15 @@ public class MainSceneFightTests : World
 	public void TheHandGunShootsTheFirstWaveDown()
 	{
 		Start();
-		string shown = RunUntil(() => Run_.Status == EN_GAME_STATUS.RUN_END, 5);
-		Assert.All(Teki, t => Assert.True(t.Teki_Status >= EN_TEKI_STATUS.DIE));
+		// 同じ時に当たった二発目は、死にはじめた敵にもう効かない
+		RunUntil(() => Teki.Length > 0, 3);
+		Teki[0].AtariTama(1000);
+		Teki[0].AtariTama(1000);
+		string shown = RunUntil(() => Teki.All(t => t.Teki_Status >= EN_TEKI_STATUS.DIE), 5);
 		Assert.Equal(2, shown.Split("[sound] SE_DIE").Length - 1);
+		// 最後のウェーブでなければステージは終わらない
+		Run("wait 0.2");
+		Assert.Equal(EN_GAME_STATUS.RUN, Run_.Status);
 		Assert.Contains("[sound] SE_GUN", shown);
 		Assert.Equal(EN_GUN_KIND.NORMAL_GUN, Run_.PlayerData.GunKind);
 	}
@@ -186,6 +192,7 @@ public class MainSceneFightTests : World
 		Run_.PlayerData.HpCt = 100;
 		GameObject bossWave = Run_.StageCtlSc.StageDatas[4].WaveObj[1];
 		RunUntil(() => Teki.Any(t => t.TekiType == EN_TEKI_TYPE.BOSS_END && t.Teki_Status == EN_TEKI_STATUS.DIE));
+		RunUntil(() => Run_.Status == EN_GAME_STATUS.RUN_END, 0.2f);
 		ulong points = Run_.Points;
 		Assert.Contains("[sound] SE_CLEAR", RunUntil(() => Run_.Status == EN_GAME_STATUS.STAGE_CHANGE, 3));
 		Assert.Equal(5, Run_.StageNo);
@@ -232,12 +239,16 @@ public class MainSceneFightTests : World
 		// 最後のステージ 14 から始めて、始まったあとは通常のランとして数える
 		Start(14, 20);
 		Data.ModeStage = -1;
+		// 一周目のステージ 0 に出た（攻撃の間隔は倍）ザコが二周目にまた出る
+		TekiScript zako = Run_.StageCtlSc.StageDatas[0].WaveObj[0].GetComponent<WaveObjScript>().TekiObj[0].GetComponent<TekiScript>();
+		zako.InitTeki(0, 0);
+		float first = zako.AtkKankaku;
 		RunUntil(() => Run_.Status == EN_GAME_STATUS.STAGE_CHANGE);
 		Assert.Equal(1, Run_.ShuukaiNum);
 		Assert.Equal(0, Run_.LoopStageNo);
-		TekiScript zako = Run_.StageCtlSc.StageDatas[0].WaveObj[0].GetComponent<WaveObjScript>().TekiObj[0].GetComponent<TekiScript>();
 		RunUntil(() => zako.MonsterUIView != null && zako.MonsterUIView.HpBar.fillAmount < 1, 10);
-		// 二周目のステージ 0 は体力 20 の 16 倍、一発 110
+		// 二周目のステージ 0 は体力 20 の 16 倍、一発 110、攻撃の間隔はもとのまま
 		Assert.Equal(1 - 110f / 320, zako.MonsterUIView.HpBar.fillAmount, 3);
+		Assert.Equal(first / 2, zako.AtkKankaku);
 	}
 }

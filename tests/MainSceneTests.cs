@@ -141,6 +141,11 @@ public class MainSceneTests : World
 		Assert.False(yuka.isKinematic);
 		Assert.Contains("[sound] SE_DIE", Run("wait 1.5"));
 		Assert.Equal(EN_GAME_STATUS.GAMEOVER, Run_.Status);
+		// 敷きなおされた床はもとの位置にとまる
+		yuka.GetComponent<YukaFallScript>().ResetYuka();
+		Vector3 at = yuka.transform.localPosition;
+		Run("wait 0.1");
+		Assert.Equal(at, yuka.transform.localPosition);
 		offset = back.textureOffsets["_MainTex"];
 		ulong points = Run_.Points;
 		Assert.Contains("[scene] ResultScene", Run("wait 2.1"));

@@ -34,6 +34,13 @@ public class SaveDataTests : World
 		Assert.False(Data.DataLoad());
 		Assert.Equal(0M, Data.GameData.Point);
 		Assert.True(Data.DataLoad());
+
+		// 形は正しいが値が欄に入らない (ReviewCt に 2^64-1)
+		byte[] packed = new byte[] { 0x81, 0xA8 }.Concat(System.Text.Encoding.ASCII.GetBytes("ReviewCt")).Concat(Enumerable.Repeat((byte)0xFF, 9)).ToArray();
+		packed[10] = 0xCF;
+		File.WriteAllBytes(SaveFile, new AesCryptography().Encrypt(packed));
+		Boot("TitleScene");
+		Assert.Equal(34, Data.GameData.SkinItems.Count);
 	}
 
 	[Fact]

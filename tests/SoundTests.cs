@@ -26,6 +26,17 @@ public class SoundTests : World
 		Run("wait 1");
 		Assert.Equal(0, Sources.Count(s => s.isPlaying && s.clip.name == "SE_COIN"));
 		Assert.True(Sources.Single(s => s.isPlaying).clip.name == "BGM_MAIN");
+
+		// 最後まで鳴った一回きりの BGM も、頼めばまた鳴る
+		sm.PlayBGM_NON_LOOP(EN_BGM_KIND.BGM_RESULT);
+		Run("wait 61");
+		sm.PlayBGM_NON_LOOP(EN_BGM_KIND.BGM_RESULT);
+		Assert.Contains("[sound] BGM_RESULT", Run());
+		// 一時停止のまま止めた BGM は、一時停止を解いても鳴らない
+		sm.PauseBGM();
+		sm.StopBGM();
+		sm.UnPauseBGM();
+		Assert.DoesNotContain(Sources, s => s.isPlaying);
 	}
 
 	[Fact]

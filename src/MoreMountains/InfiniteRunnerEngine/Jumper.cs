@@ -700,7 +700,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 				}
 				// When an enemy is hit the pooled effect stops moving so it stays where it
 				// appeared.
-				if( teki_go != null ) {
+				if( go != null && teki_go != null ) {
 					// moveのとまる
 					MovingObject mv = go.GetComponent<MovingObject>();
 					mv.enabled = false;
