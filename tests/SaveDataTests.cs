@@ -36,8 +36,7 @@ public class SaveDataTests : World
 		Assert.True(Data.DataLoad());
 
 		// 形は正しいが値が欄に入らない (ReviewCt に 2^64-1)
-		byte[] packed = new byte[] { 0x81, 0xA8 }.Concat(System.Text.Encoding.ASCII.GetBytes("ReviewCt")).Concat(Enumerable.Repeat((byte)0xFF, 9)).ToArray();
-		packed[10] = 0xCF;
+		byte[] packed = new byte[] { 0x81, 0xA8 }.Concat(System.Text.Encoding.ASCII.GetBytes("ReviewCt")).Concat(new byte[] { 0xCF }).Concat(Enumerable.Repeat((byte)0xFF, 8)).ToArray();
 		File.WriteAllBytes(SaveFile, new AesCryptography().Encrypt(packed));
 		Boot("TitleScene");
 		Assert.Equal(34, Data.GameData.SkinItems.Count);
