@@ -117,7 +117,7 @@ public class KaisouStoryViewScript : MonoBehaviour {
 
 		int req_limit_no = 0;
 		if (kind_no == 0) {
-			if (SingletonMonoBehaviour<PlayerDataManagerScript>.Instance.GameData.TutorialSt == 0) {
+			if (SingletonMonoBehaviour<PlayerDataManagerScript>.Instance.GameData.TutorialSt == (int)enTutorialSt.Start) {
 				req_limit_no = 1;
 			} else {
 				req_limit_no = 0;

@@ -242,15 +242,15 @@ public class PlayerDataManagerScript : SingletonMonoBehaviour<PlayerDataManagerS
         GameData.SkinItems = new List<int>();
         // SkinItems always has 34 slots, one per skin index. Each value is the owned count, and 0
         // means not owned.
-        for(int i = 0; i < 34;i++)
+        for(int i = 0; i < (int)EN_SKIN_KIND.EN_SKIN_MAXNUM;i++)
         {
             GameData.SkinItems.Add(0);
         }
 
-        GameData.SkinItems[1] = 1;      //ポニテ初期
-        GameData.SkinItems[24] = 1;     //聖剣
-        GameData.SkinItems[27] = 1;     //ハンド
-        GameData.SkinItems[30] = 1;     //魔剣
+        GameData.SkinItems[(int)EN_SKIN_KIND.EN_PONY_TAIL] = 1;      //ポニテ初期
+        GameData.SkinItems[(int)EN_SKIN_KIND.EN_HG] = 1;     //聖剣
+        GameData.SkinItems[(int)EN_SKIN_KIND.EN_AS] = 1;     //ハンド
+        GameData.SkinItems[(int)EN_SKIN_KIND.EN_RL] = 1;     //魔剣
     }
 
     private void InitSoubiSkin()
@@ -293,11 +293,11 @@ public class PlayerDataManagerScript : SingletonMonoBehaviour<PlayerDataManagerS
         {
             InitSkinItemData();
         }
-        else if(GameData.SkinItems.Count < 34)
+        else if(GameData.SkinItems.Count < (int)EN_SKIN_KIND.EN_SKIN_MAXNUM)
         {
             // A shorter skin list from the file is padded with zeros up to 34 and written back at
             // once.
-            for(int i = GameData.SkinItems.Count; i < 34; i++)
+            for(int i = GameData.SkinItems.Count; i < (int)EN_SKIN_KIND.EN_SKIN_MAXNUM; i++)
             {
                 GameData.SkinItems.Add(0);
             }
@@ -315,17 +315,17 @@ public class PlayerDataManagerScript : SingletonMonoBehaviour<PlayerDataManagerS
         if (GameManagerScript.Instance.Deb_AllSkinFlg)
         {
             Debug.LogError("スキンの数を設定するフラグが立ってるよ。絶対このまま出荷しないよ");
-            for (int i = 1; i < 34; i++)
+            for (int i = 1; i < (int)EN_SKIN_KIND.EN_SKIN_MAXNUM; i++)
             {
                 GameData.SkinItems[i] = GameManagerScript.Instance.Deb_AllSkinNum;
             }
             // With a count of 0, the four starting skins are given back so they stay owned.
             if(GameManagerScript.Instance.Deb_AllSkinNum == 0)
             {
-                GameData.SkinItems[1] = 1;      //ポニテ初期
-                GameData.SkinItems[24] = 1;     //聖剣
-                GameData.SkinItems[27] = 1;     //ハンド
-                GameData.SkinItems[30] = 1;     //魔剣
+                GameData.SkinItems[(int)EN_SKIN_KIND.EN_PONY_TAIL] = 1;      //ポニテ初期
+                GameData.SkinItems[(int)EN_SKIN_KIND.EN_HG] = 1;     //聖剣
+                GameData.SkinItems[(int)EN_SKIN_KIND.EN_AS] = 1;     //ハンド
+                GameData.SkinItems[(int)EN_SKIN_KIND.EN_RL] = 1;     //魔剣
             }
         }
         if (GameManagerScript.Instance.Deb_SkinFlg)

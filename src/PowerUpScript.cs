@@ -231,7 +231,7 @@ public class PowerUpScript : MonoBehaviour {
 		// Repeats the affordability check from the labels, so a press on a greyed row buys
 		// nothing; when points are short the row shows so.
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
-			if (iUpCap != -1) PowerViewSc[0].PointFusokuSc.DrawPointFusokuObj();
+			if (iUpCap != -1) PowerViewSc[(int)EN_POWERUP_KIND.GUN_DAMAGE].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -242,7 +242,7 @@ public class PowerUpScript : MonoBehaviour {
 		PDataMSc.GameData.GunDamageLv++;
 		PDataMSc.SaveData();
 
-		PowerViewSc[0].LevelupSc.DrawPowerUpObj();
+		PowerViewSc[(int)EN_POWERUP_KIND.GUN_DAMAGE].LevelupSc.DrawPowerUpObj();
 
 		// Marks that at least one upgrade was bought while this screen was open.
 		PowerUpFlg = true;
@@ -256,7 +256,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.GunKankakuLv;
 		decimal iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].GunKankakuPoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
-			if (iUpCap != -1) PowerViewSc[1].PointFusokuSc.DrawPointFusokuObj();
+			if (iUpCap != -1) PowerViewSc[(int)EN_POWERUP_KIND.GUN_INTERVAL].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -265,7 +265,7 @@ public class PowerUpScript : MonoBehaviour {
 		PDataMSc.GameData.GunKankakuLv++;
 		PDataMSc.SaveData();
 
-		PowerViewSc[1].LevelupSc.DrawPowerUpObj();
+		PowerViewSc[(int)EN_POWERUP_KIND.GUN_INTERVAL].LevelupSc.DrawPowerUpObj();
 
 		PowerUpFlg = true;
 		SetPowerUpLabelsAll();
@@ -276,7 +276,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.MGunDamageLv;
 		long iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].MGunDamagePoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
-			if (iUpCap != -1) PowerViewSc[2].PointFusokuSc.DrawPointFusokuObj();
+			if (iUpCap != -1) PowerViewSc[(int)EN_POWERUP_KIND.MGUN_DAMAGE].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -285,7 +285,7 @@ public class PowerUpScript : MonoBehaviour {
 		PDataMSc.GameData.MGunDamageLv++;
 		PDataMSc.SaveData();
 
-		PowerViewSc[2].LevelupSc.DrawPowerUpObj();
+		PowerViewSc[(int)EN_POWERUP_KIND.MGUN_DAMAGE].LevelupSc.DrawPowerUpObj();
 
 		PowerUpFlg = true;
 
@@ -297,7 +297,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.MGunTamaLv;
 		long iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].MGunTamaPoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
-			if (iUpCap != -1) PowerViewSc[3].PointFusokuSc.DrawPointFusokuObj();
+			if (iUpCap != -1) PowerViewSc[(int)EN_POWERUP_KIND.MGUN_TAMAUP].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -306,7 +306,7 @@ public class PowerUpScript : MonoBehaviour {
 		PDataMSc.GameData.MGunTamaLv++;
 		PDataMSc.SaveData();
 
-		PowerViewSc[3].LevelupSc.DrawPowerUpObj();
+		PowerViewSc[(int)EN_POWERUP_KIND.MGUN_TAMAUP].LevelupSc.DrawPowerUpObj();
 
 		PowerUpFlg = true;
 
@@ -318,7 +318,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.RGunDamageLv;
 		long iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].RGunDamagePoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
-			if (iUpCap != -1) PowerViewSc[4].PointFusokuSc.DrawPointFusokuObj();
+			if (iUpCap != -1) PowerViewSc[(int)EN_POWERUP_KIND.RGUN_DAMAGE].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -327,7 +327,7 @@ public class PowerUpScript : MonoBehaviour {
 		PDataMSc.GameData.RGunDamageLv++;
 		PDataMSc.SaveData();
 
-		PowerViewSc[4].LevelupSc.DrawPowerUpObj();
+		PowerViewSc[(int)EN_POWERUP_KIND.RGUN_DAMAGE].LevelupSc.DrawPowerUpObj();
 
 		PowerUpFlg = true;
 
@@ -339,7 +339,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.RGunTamaLv;
 		long iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].RGunTamaPoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
-			if (iUpCap != -1) PowerViewSc[5].PointFusokuSc.DrawPointFusokuObj();
+			if (iUpCap != -1) PowerViewSc[(int)EN_POWERUP_KIND.RGUN_TAMAUP].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -348,7 +348,7 @@ public class PowerUpScript : MonoBehaviour {
 		PDataMSc.GameData.RGunTamaLv++;
 		PDataMSc.SaveData();
 
-		PowerViewSc[5].LevelupSc.DrawPowerUpObj();
+		PowerViewSc[(int)EN_POWERUP_KIND.RGUN_TAMAUP].LevelupSc.DrawPowerUpObj();
 
 		PowerUpFlg = true;
 
@@ -360,7 +360,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.HpLv;
 		long iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].HpNumPoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
-			if (iUpCap != -1) PowerViewSc[7].PointFusokuSc.DrawPointFusokuObj();
+			if (iUpCap != -1) PowerViewSc[(int)EN_POWERUP_KIND.HP].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -369,7 +369,7 @@ public class PowerUpScript : MonoBehaviour {
 		PDataMSc.GameData.HpLv++;
 		PDataMSc.SaveData();
 
-		PowerViewSc[7].LevelupSc.DrawPowerUpObj();
+		PowerViewSc[(int)EN_POWERUP_KIND.HP].LevelupSc.DrawPowerUpObj();
 
 		PowerUpFlg = true;
 
@@ -381,7 +381,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.JumpLv;
 		long iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].JumpNumPoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
-			if (iUpCap != -1) PowerViewSc[6].PointFusokuSc.DrawPointFusokuObj();
+			if (iUpCap != -1) PowerViewSc[(int)EN_POWERUP_KIND.JUMP].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -390,7 +390,7 @@ public class PowerUpScript : MonoBehaviour {
 		PDataMSc.GameData.JumpLv++;
 		PDataMSc.SaveData();
 
-		PowerViewSc[6].LevelupSc.DrawPowerUpObj();
+		PowerViewSc[(int)EN_POWERUP_KIND.JUMP].LevelupSc.DrawPowerUpObj();
 
 		PowerUpFlg = true;
 
@@ -402,7 +402,7 @@ public class PowerUpScript : MonoBehaviour {
 		int iLv = PDataMSc.GameData.LuckLv;
 		long iUpCap = PDataMSc.ExPlayerStatusData.param[iLv].LuckPoint;
 		if (iUpCap > PDataMSc.GameData.Point || iUpCap == -1) {
-			if (iUpCap != -1) PowerViewSc[8].PointFusokuSc.DrawPointFusokuObj();
+			if (iUpCap != -1) PowerViewSc[(int)EN_POWERUP_KIND.LUCK].PointFusokuSc.DrawPointFusokuObj();
 			return;
 		}
 
@@ -411,7 +411,7 @@ public class PowerUpScript : MonoBehaviour {
 		PDataMSc.GameData.LuckLv++;
 		PDataMSc.SaveData();
 
-		PowerViewSc[8].LevelupSc.DrawPowerUpObj();
+		PowerViewSc[(int)EN_POWERUP_KIND.LUCK].LevelupSc.DrawPowerUpObj();
 
 		PowerUpFlg = true;
 

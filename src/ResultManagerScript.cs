@@ -382,7 +382,7 @@ public class ResultManagerScript : MonoBehaviour
         SkinDialogOnFlg = false;
         // A first entry of zero means nothing dropped this run; the lock and banner are then left
         // untouched and the caller must bring the banner back itself.
-        if ((int)PDataMSc.DropSkinData[0] == 0)
+        if (PDataMSc.DropSkinData[0] == EN_SKIN_KIND.EN_NON_SKIN)
         {
             return false;
         }

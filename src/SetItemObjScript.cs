@@ -18,11 +18,11 @@ public class SetItemObjScript : MonoBehaviour {
 				if(ItemKind == EN_ITEM_KIND.COIN_GOLD){
 					gsc_no = RunGameManager.Instance.GetStageGCoinNum;
 					max_num = 10;
-					coinNo = 5;
+					coinNo = (int)EN_POOL_OBJ.COIN_GOLD;
 				}else{
 					gsc_no = RunGameManager.Instance.GetStageSCoinNum;
 					max_num = 30;
-					coinNo = 4;
+					coinNo = (int)EN_POOL_OBJ.COIN_SILVER;
 				}
 				if(gsc_no < max_num){
 					GameObject tobj = RunGameManager.Instance.PlayerPoolObj[coinNo].GetInstance(this.gameObject.transform);
@@ -30,7 +30,7 @@ public class SetItemObjScript : MonoBehaviour {
 						tobj.transform.localPosition = Vector3.zero;
 					}
 				}else{
-					GameObject tobj = RunGameManager.Instance.PlayerPoolObj[3].GetInstance(this.gameObject.transform);
+					GameObject tobj = RunGameManager.Instance.PlayerPoolObj[(int)EN_POOL_OBJ.COIN_BRONZE].GetInstance(this.gameObject.transform);
 					if(tobj != null){
 						tobj.transform.localPosition = Vector3.zero;
 					}
@@ -40,10 +40,10 @@ public class SetItemObjScript : MonoBehaviour {
 				int itemNo = 0;
 				int poolNo;
 				if(ItemKind == EN_ITEM_KIND.RGUN){
-					poolNo = 7;
+					poolNo = (int)EN_POOL_OBJ.RGUN;
 					itemNo = 4;
 				}else{
-					poolNo = 6;
+					poolNo = (int)EN_POOL_OBJ.MGUN;
 					itemNo = 1;
 				}
 				//ステージレベルが達していなければ出さない
@@ -55,7 +55,7 @@ public class SetItemObjScript : MonoBehaviour {
 				}
 			}else{
 				//しじみの場合
-				GameObject tobj = RunGameManager.Instance.PlayerPoolObj[3].GetInstance(this.gameObject.transform);
+				GameObject tobj = RunGameManager.Instance.PlayerPoolObj[(int)EN_POOL_OBJ.COIN_BRONZE].GetInstance(this.gameObject.transform);
 				if(tobj != null){
 					tobj.transform.localPosition = Vector3.zero;
 				}

@@ -112,7 +112,7 @@ public class SkinSoubiScript : MonoBehaviour {
 	{
 		CheckNewFlg ();
 
-		if ((int)SkinKind == 0) {
+		if (SkinKind == EN_SKIN_KIND.EN_NON_SKIN) {
 			HatenaObj.SetActive (false);
 			ViewObj.SetActive (true);
 			EquipIconSprite.gameObject.SetActive (soubi);
@@ -146,7 +146,7 @@ public class SkinSoubiScript : MonoBehaviour {
 			SkinSetumeiLabel.text = eskin.Setumei;
 
 			// Skins with passive kind 0 have no levels, so all level-up controls stay hidden.
-			if ((int)eskin.PassiveKind == 0) {
+			if (eskin.PassiveKind == EN_PASSIVE_KIND.EN_NON_PASSIVE) {
 				SkinLvLabel.gameObject.SetActive (false);
 				SkinLvNumLabel.gameObject.SetActive (false);
 				SkinLvNumLabel.gameObject.SetActive (false);

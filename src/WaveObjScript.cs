@@ -72,7 +72,7 @@ public class WaveObjScript : MonoBehaviour {
                     zero = false;
                 }
                 //敵が３以上かどうかチェック
-                if((int)TekiSc[ii].Teki_Status < 3) {
+                if(TekiSc[ii].Teki_Status < EN_TEKI_STATUS.DIE) {
                     big = false;
                     break;
                 }

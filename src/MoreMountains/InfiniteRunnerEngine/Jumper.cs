@@ -184,7 +184,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 					if( ( RunGameManager.Instance.Status == EN_GAME_STATUS.RUN ) ||
 					   ( RunGameManager.Instance.Status == EN_GAME_STATUS.RUN_START ) ||
 					   ( RunGameManager.Instance.Status == EN_GAME_STATUS.RUN_END )) {
-						GameObject p_go = RunGameManager.Instance.PlayerPoolObj[0].GetInstance();
+						GameObject p_go = RunGameManager.Instance.PlayerPoolObj[(int)EN_POOL_OBJ.WATER_PA].GetInstance();
 						p_go.transform.position = this.gameObject.transform.position;
 					}
 					PlayerParticleCt = 0.8f;
@@ -694,7 +694,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 				TempVector3.y = hit_pos.y;
 				TempVector3.z = 0;
 				
-				GameObject go = RunGameManager.Instance.PlayerPoolObj[1].GetInstance();
+				GameObject go = RunGameManager.Instance.PlayerPoolObj[(int)EN_POOL_OBJ.HIT_PA].GetInstance();
 				if( go != null ) {
 					go.transform.position = TempVector3;
 				}
@@ -791,7 +791,7 @@ namespace MoreMountains.InfiniteRunnerEngine
 				// Coin
 				SoundManager.Instance.PlaySE(EN_SE_SYSTEM.SE_COIN, true);
 
-				GameObject c_go = RunGameManager.Instance.PlayerPoolObj[2].GetInstance();
+				GameObject c_go = RunGameManager.Instance.PlayerPoolObj[(int)EN_POOL_OBJ.COIN_GET_PA].GetInstance();
 				if( c_go != null ) {
 					c_go.transform.position = collidingObject.transform.position;
 				}
