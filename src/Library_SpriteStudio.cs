@@ -72,7 +72,7 @@ public static partial class Library_SpriteStudio
 				
 				public double RandomDouble(double Limit)
 				{
-					return((double)genrand_uint32() * ((double)Limit / 4294967296.0));
+					return((double)genrand_uint32() * (Limit / 4294967296.0));
 				}
 				
 				public float RandomFloat(float Limit)

@@ -483,7 +483,7 @@ public class PlayerDataManagerScript : SingletonMonoBehaviour<PlayerDataManagerS
         }
         else if (para.PassiveKind == EN_PASSIVE_KIND.EN_RUN_UP)
         {
-            SkinPassive_RunScoreUp += (long)(para.DefaultNum + para.UpNum * (num - 1));
+            SkinPassive_RunScoreUp += para.DefaultNum + para.UpNum * (num - 1);
         }
         else if (para.PassiveKind == EN_PASSIVE_KIND.EN_DOUGA_UP)
         {

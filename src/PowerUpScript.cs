@@ -119,7 +119,7 @@ public class PowerUpScript : MonoBehaviour {
 		//Level
 		int iLv = 0;
 
-		if ((int)pkind == (int)EN_POWERUP_KIND.GUN_DAMAGE) {//ガン攻撃力
+		if (pkind == EN_POWERUP_KIND.GUN_DAMAGE) {//ガン攻撃力
 			iLv = PDataMSc.GameData.GunDamageLv;
 			// The current level is the index into the cost table, so the cost shown is the price
 			// of the next level.

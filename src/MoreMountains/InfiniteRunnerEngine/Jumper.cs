@@ -812,12 +812,12 @@ namespace MoreMountains.InfiniteRunnerEngine
 				// Coin score is a share of the boss score: 1% for silver, 5% for gold, 0.1%
 				// otherwise, truncated; e.g. a boss score of 250 gives 2, 12 and 0, and the 0
 				// becomes 1.
-				mRet = (ulong)( (decimal)boss_money * 0.01m );
+				mRet = (ulong)( boss_money * 0.01m );
 			} else if( coin_kind == EN_COIN_KIND.EN_GOLD ){
 				RunGameManager.Instance.GetStageGCoinNum++;
-				mRet = (ulong)( (decimal)boss_money * 0.05m );
+				mRet = (ulong)( boss_money * 0.05m );
 			}else{	// ボスの１０００分でいい
-				mRet = (ulong)( (decimal)boss_money * 0.001m );
+				mRet = (ulong)( boss_money * 0.001m );
 			}
 			// Every coin is worth at least 1 point even when the boss score is small or zero.
 			if( mRet < 1 ) {
