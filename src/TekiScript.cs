@@ -367,9 +367,7 @@ public class TekiScript : MonoBehaviour
         }
 
         //±２０％の範囲でバラつかせる
-        float per = Random.Range(ret * 0.8f, ret * 1.2f);
-
-        return per;
+        return Random.Range(ret * 0.8f, ret * 1.2f);
     }
     //対象位置に到着
     void StartPosEnd()
@@ -528,8 +526,7 @@ public class TekiScript : MonoBehaviour
         {
             //出現時間が過ぎたらプレイヤーへ移動開始（ボスは９０秒、それ以外は４０秒）
             //現在はプレイヤーに突っ込む移動パターンはボスに対してだけ有効。他の奴だと変なのでボス以外は作らない
-            bool flg = CheckBossShutugenTimeOver();
-            if (flg == true)
+            if (CheckBossShutugenTimeOver())
             {
                 return;
             }
@@ -560,8 +557,7 @@ public class TekiScript : MonoBehaviour
         if (TimeOverPlayerMoveFlg == true)
         {
             //出現時間が過ぎたらプレイヤーへ移動開始（ボスは９０秒、それ以外は４０秒）
-            bool flg = CheckBossShutugenTimeOver();
-            if (flg == true)
+            if (CheckBossShutugenTimeOver())
             {
                 return;
             }
