@@ -113,17 +113,17 @@ public class KaisouStoryViewScript : MonoBehaviour {
 	//次ステージに進めるノーを出す
 	public int ReqLimitNo()
 	{
-		int kind_no = SingletonMonoBehaviour<PlayerDataManagerScript>.Instance.GameData.StageClearNo;
+		int stage_clear_no = SingletonMonoBehaviour<PlayerDataManagerScript>.Instance.GameData.StageClearNo;
 
 		int req_limit_no = 0;
-		if (kind_no == 0) {
+		if (stage_clear_no == 0) {
 			if (SingletonMonoBehaviour<PlayerDataManagerScript>.Instance.GameData.TutorialSt == (int)enTutorialSt.Start) {
 				req_limit_no = 1;
 			} else {
 				req_limit_no = 0;
 			}
 		} else {
-			req_limit_no = kind_no + 1;
+			req_limit_no = stage_clear_no + 1;
 		}
 
 		return req_limit_no;
