@@ -115,7 +115,7 @@ namespace MsgPack
 				var v = Convert.ChangeType( ReadInteger( p ), code );
 				return t.IsEnum ? Enum.ToObject( t, v ) : v;
 			}
-			else if ( ( code == TypeCode.String || code == TypeCode.Decimal ) && ( n = Len( p, 0xA0, 5, TypePrefixes.Raw16, TypePrefixes.Raw32 ) ) >= 0 )
+			else if ( ( code == TypeCode.String || code == TypeCode.Decimal ) && ( n = Len( p, (int)TypePrefixes.FixRaw, 5, TypePrefixes.Raw16, TypePrefixes.Raw32 ) ) >= 0 )
 			{
 				var str = Encoding.UTF8.GetString( _buf, _pos, n );
 				_pos += n;
@@ -125,7 +125,7 @@ namespace MsgPack
 			}
 			else if ( code == TypeCode.Object && typeof( IList ).IsAssignableFrom( t ) )
 			{
-				if ( ( n = Len( p, 0x90, 4, TypePrefixes.Array16, TypePrefixes.Array32 ) ) >= 0 )
+				if ( ( n = Len( p, (int)TypePrefixes.FixArray, 4, TypePrefixes.Array16, TypePrefixes.Array32 ) ) >= 0 )
 				{
 					var et = t.IsArray ? t.GetElementType() : t.GetGenericArguments()[ 0 ];
 					var list = t.IsArray ? Array.CreateInstance( et, n ) : (IList)Activator.CreateInstance( t );
@@ -138,7 +138,7 @@ namespace MsgPack
 					return list;
 				}
 			}
-			else if ( code == TypeCode.Object && ( n = Len( p, 0x80, 4, TypePrefixes.Map16, TypePrefixes.Map32 ) ) >= 0 )
+			else if ( code == TypeCode.Object && ( n = Len( p, (int)TypePrefixes.FixMap, 4, TypePrefixes.Map16, TypePrefixes.Map32 ) ) >= 0 )
 			{
 				var o = Activator.CreateInstance( t );
 				var map = ReflectionCache.Lookup( t ).FieldMap;
