@@ -36,24 +36,24 @@ public class MainSceneFightTests : World
 		Assert.Equal(2, shown.Split("[sound] SE_DIE").Length - 1);
 		// 最後のウェーブでなければステージは終わらない
 		Run("wait 0.2");
-		Assert.Equal(EN_GAME_STATUS.RUN, Run_.Status);
+		Assert.Equal(EN_GAME_STATUS.RUN, RunManager.Status);
 		Assert.Contains("[sound] SE_GUN", shown);
-		Assert.Equal(EN_GUN_KIND.NORMAL_GUN, Run_.PlayerData.GunKind);
+		Assert.Equal(EN_GUN_KIND.NORMAL_GUN, RunManager.PlayerData.GunKind);
 	}
 
 	[Fact]
 	public void TheMachineGunFiresFourTimesAsOftenUntilItsAmmoIsOut()
 	{
 		Start(1);
-		Assert.Contains("[sound] SE_RELOAD", RunUntil(() => Run_.PlayerData.GunKind == EN_GUN_KIND.MACHINE_GUN, 5));
+		Assert.Contains("[sound] SE_RELOAD", RunUntil(() => RunManager.PlayerData.GunKind == EN_GUN_KIND.MACHINE_GUN, 5));
 		Run("wait 0.5");
-		long ammo = Run_.PlayerData.GunTamaNum;
+		long ammo = RunManager.PlayerData.GunTamaNum;
 		Run("wait 1");
-		Assert.InRange(ammo - Run_.PlayerData.GunTamaNum, 7, 8);
-		Run_.PlayerData.GunTamaNum = 2;
+		Assert.InRange(ammo - RunManager.PlayerData.GunTamaNum, 7, 8);
+		RunManager.PlayerData.GunTamaNum = 2;
 		string shown = Run("wait 0.6");
 		Assert.Equal(2, shown.Split("SE_MACHINGUN_START").Length - 1);
-		Assert.Equal(EN_GUN_KIND.NORMAL_GUN, Run_.PlayerData.GunKind);
+		Assert.Equal(EN_GUN_KIND.NORMAL_GUN, RunManager.PlayerData.GunKind);
 		Assert.Contains("[sound] SE_GUN", shown);
 	}
 
@@ -61,7 +61,7 @@ public class MainSceneFightTests : World
 	public void TheLauncherFiresAtAnEnemyHitsItThroughItsBlastAndReloadsOnTheGauge()
 	{
 		Start(5);
-		Assert.Contains("[sound] SE_RELOAD_LANCHER", RunUntil(() => Run_.PlayerData.GunKind == EN_GUN_KIND.ROCKET_GUN, 6));
+		Assert.Contains("[sound] SE_RELOAD_LANCHER", RunUntil(() => RunManager.PlayerData.GunKind == EN_GUN_KIND.ROCKET_GUN, 6));
 		PlayerWaitGageScript gage = UnityEngine.Object.FindObjectOfType<PlayerWaitGageScript>();
 		Assert.True(gage.gameObject.activeSelf);
 		TekiScript boss = Teki.Single(t => t.TekiType == EN_TEKI_TYPE.BOSS_END);
@@ -70,7 +70,7 @@ public class MainSceneFightTests : World
 		Assert.Contains("[sound] SE_LAUNCHER_HIT", shown);
 		// ボスの当たりは SpriteStudio の当たりのパーツ: 体力 100 に 10 x 3.0
 		Assert.Equal(0.7f, boss.MonsterUIView.HpBar.fillAmount, 3);
-		Assert.Equal(2, Run_.PlayerData.GunTamaNum);
+		Assert.Equal(2, RunManager.PlayerData.GunTamaNum);
 		float fill = gage.WaitGage.fillAmount;
 		Run("wait 0.5");
 		Assert.True(gage.WaitGage.fillAmount > fill && gage.WaitGage.fillAmount < 1, fill + " " + gage.WaitGage.fillAmount);
@@ -94,7 +94,7 @@ public class MainSceneFightTests : World
 		// ステージ 2 のボスはジグザグの弾（倒さずに待つ）
 		Start(2);
 		RunUntil(() => Teki.Any(t => t.TekiType == EN_TEKI_TYPE.BOSS_END && t.Teki_Status == EN_TEKI_STATUS.BATTLE), 10);
-		Run_.PlayerData.GunDamage = 0;
+		RunManager.PlayerData.GunDamage = 0;
 		var old = UnityEngine.Object.FindObjectsOfType<TekiTamaScript>().ToList();
 		GameObject giza = null;
 		RunUntil(() => (giza = UnityEngine.Object.FindObjectsOfType<TekiTamaScript>().Except(old).Select(s => s.gameObject).FirstOrDefault(g => g.name == "TekiTama(Clone)")) != null, 15);
@@ -106,7 +106,7 @@ public class MainSceneFightTests : World
 
 		// ステージ 8 のザコの墨は画面の左の端に出ても、その時間のあいだ残る
 		Start(8);
-		Run_.PlayerData.GunDamage = 0;
+		RunManager.PlayerData.GunDamage = 0;
 		GameObject sumi = null;
 		RunUntil(() => (sumi = GameObject.Find("TekiSumi(Clone)")) != null, 15);
 		sumi.transform.localPosition = new Vector3(-300, 0, 0);
@@ -118,7 +118,7 @@ public class MainSceneFightTests : World
 	public void TheGunShootsDownTheShotsThatCanBeShotDown()
 	{
 		Start(2);
-		Run_.PlayerData.HpCt = 1000;
+		RunManager.PlayerData.HpCt = 1000;
 		TekiAtkOkTamaScript ok = null;
 		RunUntil(() => (ok = UnityEngine.Object.FindObjectOfType<TekiAtkOkTamaScript>()) != null);
 		Assert.Null(ok.SSRoot.PartsHide);
@@ -133,9 +133,9 @@ public class MainSceneFightTests : World
 	public void AHitTakesALifeAndBlinksThePlayerWhileItIsInvincible()
 	{
 		Start(4);
-		string shown = RunUntil(() => Run_.PlayerData.HpCt < 5);
+		string shown = RunUntil(() => RunManager.PlayerData.HpCt < 5);
 		Assert.Contains("[sound] SE_BOM", shown);
-		Assert.Equal(4, Run_.PlayerData.HpCt);
+		Assert.Equal(4, RunManager.PlayerData.HpCt);
 		Assert.True(Player.GetMutekiFlg());
 		Assert.Equal(14, Player.gameObject.layer);
 		Run("wait 0.02");
@@ -143,8 +143,8 @@ public class MainSceneFightTests : World
 		bool hidden = Player.SSAnimeCSc.SSRoot.PartsHide[0];
 		Run("wait 0.1");
 		Assert.NotEqual(hidden, Player.SSAnimeCSc.SSRoot.PartsHide[0]);
-		Run_.PlayerDamage(Player);
-		Assert.Equal(4, Run_.PlayerData.HpCt);
+		RunManager.PlayerDamage(Player);
+		Assert.Equal(4, RunManager.PlayerData.HpCt);
 		Run("wait 2");
 		Assert.False(Player.GetMutekiFlg());
 		Assert.Equal(13, Player.gameObject.layer);
@@ -157,9 +157,9 @@ public class MainSceneFightTests : World
 		Start(4);
 		Data.GameData.TutorialSt = -1;
 		Data.GameData.MovieKoukokuCt = 1;
-		Run_.PlayerData.HpCt = 1;
-		Assert.Contains("[sound] SE_DIE", RunUntil(() => Run_.Status == EN_GAME_STATUS.GAMEOVER));
-		Assert.Equal(0, Run_.PlayerData.HpCt);
+		RunManager.PlayerData.HpCt = 1;
+		Assert.Contains("[sound] SE_DIE", RunUntil(() => RunManager.Status == EN_GAME_STATUS.GAMEOVER));
+		Assert.Equal(0, RunManager.PlayerData.HpCt);
 		Assert.True(Player.Die_Flg);
 		Assert.Contains("[scene] ResultScene", Run("wait 2.1"));
 		Assert.Contains("/UI Root/PresentButton: [button_present]", Run("wait 0.1", "show"));
@@ -178,9 +178,9 @@ public class MainSceneFightTests : World
 		Run("wait 3");
 		Assert.Null(GameObject.Find("CutIn(Clone)"));
 		Assert.False(warning());
-		Assert.Equal(7.5f, Run_.StageCtlSc.MainCamera.orthographicSize, 2);
-		Assert.Equal(2.1f, Run_.SkyClipUpObj.transform.position.y, 2);
-		Assert.Equal(-8.56f, Run_.SkyClipDownObj.transform.position.y, 2);
+		Assert.Equal(7.5f, RunManager.StageCtlSc.MainCamera.orthographicSize, 2);
+		Assert.Equal(2.1f, RunManager.SkyClipUpObj.transform.position.y, 2);
+		Assert.Equal(-8.56f, RunManager.SkyClipDownObj.transform.position.y, 2);
 	}
 
 	[Fact]
@@ -189,20 +189,20 @@ public class MainSceneFightTests : World
 		// 空のステージ 4 から陸のステージ 5 へ: 上から降りて新しい地面に立つ（始まったあとは通常のラン）
 		Start(4);
 		Data.ModeStage = -1;
-		Run_.PlayerData.HpCt = 100;
-		GameObject bossWave = Run_.StageCtlSc.StageDatas[4].WaveObj[1];
+		RunManager.PlayerData.HpCt = 100;
+		GameObject bossWave = RunManager.StageCtlSc.StageDatas[4].WaveObj[1];
 		RunUntil(() => Teki.Any(t => t.TekiType == EN_TEKI_TYPE.BOSS_END && t.Teki_Status == EN_TEKI_STATUS.DIE));
-		RunUntil(() => Run_.Status == EN_GAME_STATUS.RUN_END, 0.2f);
-		ulong points = Run_.Points;
-		Assert.Contains("[sound] SE_CLEAR", RunUntil(() => Run_.Status == EN_GAME_STATUS.STAGE_CHANGE, 3));
-		Assert.Equal(5, Run_.StageNo);
-		Assert.Equal(5f, Run_.StageCtlSc.MainCamera.orthographicSize, 2);
-		Assert.Equal(0.74f, Run_.SkyClipUpObj.transform.position.y, 2);
+		RunUntil(() => RunManager.Status == EN_GAME_STATUS.RUN_END, 0.2f);
+		ulong points = RunManager.Points;
+		Assert.Contains("[sound] SE_CLEAR", RunUntil(() => RunManager.Status == EN_GAME_STATUS.STAGE_CHANGE, 3));
+		Assert.Equal(5, RunManager.StageNo);
+		Assert.Equal(5f, RunManager.StageCtlSc.MainCamera.orthographicSize, 2);
+		Assert.Equal(0.74f, RunManager.SkyClipUpObj.transform.position.y, 2);
 		Run("wait 4");
-		Assert.Equal(EN_STAGE_KIND.GROUND, Run_.NowStageKind);
+		Assert.Equal(EN_STAGE_KIND.GROUND, RunManager.NowStageKind);
 		Assert.False(bossWave.activeSelf);
 		Assert.Equal(-3f, Player.transform.position.y, 1);
-		Assert.Equal(EN_GAME_STATUS.RUN, Run_.Status);
+		Assert.Equal(EN_GAME_STATUS.RUN, RunManager.Status);
 		Assert.True(points >= 100, points.ToString());
 	}
 
@@ -212,7 +212,7 @@ public class MainSceneFightTests : World
 		// 陸のステージ 10 から話のない陸の 11 へ（跳んで穴をこえる）
 		Start(10, 20);
 		Data.ModeStage = -1;
-		Hop(30, () => Run_.Status == EN_GAME_STATUS.STAGE_CHANGE);
+		Hop(30, () => RunManager.Status == EN_GAME_STATUS.STAGE_CHANGE);
 		Player.transform.position = new Vector3(0, -20, 0);
 		Assert.Contains("[scene] ResultScene", Run("wait 2.5"));
 		Assert.Equal(1ul, Data.GameData.PlayCt);
@@ -225,12 +225,12 @@ public class MainSceneFightTests : World
 		// 陸のステージ 0 から 1 へ、Ground1 が最後に敷かれたところで（跳びつづけて穴をこえる）
 		Start(0);
 		Data.ModeStage = -1;
-		Run_.PlayerData.HpCt = 100;
-		Run_.PlayerData.GunDamage = 5;
-		Hop(30, () => Run_.StageNo != 0);
+		RunManager.PlayerData.HpCt = 100;
+		RunManager.PlayerData.GunDamage = 5;
+		Hop(30, () => RunManager.StageNo != 0);
 		Hop(15);
-		Assert.Equal(1, Run_.StageNo);
-		Assert.True(Run_.CheckHaikeiMove(), Run_.Status.ToString());
+		Assert.Equal(1, RunManager.StageNo);
+		Assert.True(RunManager.CheckHaikeiMove(), RunManager.Status.ToString());
 	}
 
 	[Fact]
@@ -240,12 +240,12 @@ public class MainSceneFightTests : World
 		Start(14, 20);
 		Data.ModeStage = -1;
 		// 一周目のステージ 0 に出た（攻撃の間隔は倍）ザコが二周目にまた出る
-		TekiScript zako = Run_.StageCtlSc.StageDatas[0].WaveObj[0].GetComponent<WaveObjScript>().TekiObj[0].GetComponent<TekiScript>();
+		TekiScript zako = RunManager.StageCtlSc.StageDatas[0].WaveObj[0].GetComponent<WaveObjScript>().TekiObj[0].GetComponent<TekiScript>();
 		zako.InitTeki(0, 0);
 		float first = zako.AtkKankaku;
-		RunUntil(() => Run_.Status == EN_GAME_STATUS.STAGE_CHANGE);
-		Assert.Equal(1, Run_.ShuukaiNum);
-		Assert.Equal(0, Run_.LoopStageNo);
+		RunUntil(() => RunManager.Status == EN_GAME_STATUS.STAGE_CHANGE);
+		Assert.Equal(1, RunManager.ShuukaiNum);
+		Assert.Equal(0, RunManager.LoopStageNo);
 		RunUntil(() => zako.MonsterUIView != null && zako.MonsterUIView.HpBar.fillAmount < 1, 10);
 		// 二周目のステージ 0 は体力 20 の 16 倍、一発 110、攻撃の間隔はもとのまま
 		Assert.Equal(1 - 110f / 320, zako.MonsterUIView.HpBar.fillAmount, 3);

@@ -28,14 +28,14 @@ public class MainSceneStageTests : World
 		Assert.DoesNotContain(first, shown);
 		Assert.Contains("StageStartStory(Clone)/Text: ", shown);
 		Assert.Contains(first, Run(Story, "show"));
-		Assert.Equal(EN_GAME_STATUS.GROUND_OK, Run_.Status);
+		Assert.Equal(EN_GAME_STATUS.GROUND_OK, RunManager.Status);
 		for (int i = 0; i < 40 && !shown.Contains("[tutorial1_1_HG]"); i++) shown = Run(Story, "show");
 		Assert.Contains("[tutorial1_1_HG]", shown);
 		Assert.Contains("[tutorial1_2_jump]", Run(Story, "show"));
 		Run(Story, Story);
-		Assert.Equal(EN_GAME_STATUS.GROUND_OK, Run_.Status);
+		Assert.Equal(EN_GAME_STATUS.GROUND_OK, RunManager.Status);
 		Assert.Contains("[sound] BGM_MAIN", Run(Story, "wait 0.6"));
-		Assert.Equal(EN_GAME_STATUS.RUN_START, Run_.Status);
+		Assert.Equal(EN_GAME_STATUS.RUN_START, RunManager.Status);
 		Assert.DoesNotContain("StageStartStory", Run("show"));
 	}
 
@@ -67,10 +67,10 @@ public class MainSceneStageTests : World
 		Start(2, 0);
 		Run("wait 1.5");
 		KillWave();
-		Run_.PlayerDamage(Run_.CurrentPlayableCharacters[0]);
-		Assert.Equal(EN_GAME_STATUS.GAMEOVER, Run_.Status);
+		RunManager.PlayerDamage(RunManager.CurrentPlayableCharacters[0]);
+		Assert.Equal(EN_GAME_STATUS.GAMEOVER, RunManager.Status);
 		HakaScript haka = Object.FindObjectOfType<HakaScript>();
-		Assert.Equal(Run_.CurrentPlayableCharacters[0].transform.position.x, haka.transform.position.x);
+		Assert.Equal(RunManager.CurrentPlayableCharacters[0].transform.position.x, haka.transform.position.x);
 		Assert.Contains("/Haka(Clone)/Num/SpriteChar(Clone): [sihouette_girl_grave_1]", Run("show"));
 		Assert.Contains("[scene] ResultScene", Run("wait 2.1"));
 		Assert.False(Data.StageClearFlg);
@@ -88,7 +88,7 @@ public class MainSceneStageTests : World
 		Run("wait 1");
 		Assert.Equal(x, piece.transform.position.x);
 		Assert.False(bgm.isPlaying);
-		Assert.Equal(EN_GAME_STATUS.PAUSE, Run_.Status);
+		Assert.Equal(EN_GAME_STATUS.PAUSE, RunManager.Status);
 		Run("tap PauseDialog(Clone) TapEvent", "wait 0.5");
 		Assert.True(piece.transform.position.x < x);
 		Assert.True(bgm.isPlaying);

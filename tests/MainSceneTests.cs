@@ -28,14 +28,14 @@ public class MainSceneTests : World
 		Start();
 		GameObject piece = GameObject.FindGameObjectsWithTag("GroundSpriteTag")[0].transform.parent.gameObject;
 		float x = piece.transform.position.x;
-		Assert.Equal(EN_GAME_STATUS.RUN_START, Run_.Status);
+		Assert.Equal(EN_GAME_STATUS.RUN_START, RunManager.Status);
 		Assert.Equal(-3f, Y, 2);
 		Run("wait 0.5");
 		Assert.Equal(x - 3f, piece.transform.position.x, 1);
 		// 銀 1%、金 5%、銅 0.1%（最低 1）のボスの点 100
-		Assert.Equal(1, Run_.GetStageSCoinNum);
-		Assert.Equal(1, Run_.GetStageGCoinNum);
-		Assert.Equal(7ul, Run_.Points);
+		Assert.Equal(1, RunManager.GetStageSCoinNum);
+		Assert.Equal(1, RunManager.GetStageGCoinNum);
+		Assert.Equal(7ul, RunManager.Points);
 	}
 
 	[Fact]
@@ -95,13 +95,13 @@ public class MainSceneTests : World
 	public void WaterSwimsUpAndSkyMovesToTheTouchHeightBetweenItsLimits()
 	{
 		Start(2);
-		Assert.Equal(EN_STAGE_KIND.WATER, Run_.NowStageKind);
+		Assert.Equal(EN_STAGE_KIND.WATER, RunManager.NowStageKind);
 		float bottom = Y;
 		Assert.Contains("[sound] SE_JUMP_WATER", Run("press", "wait 0.3", "release"));
 		Assert.True(Y > bottom + 0.3f);
 
 		Start(4);
-		Assert.Equal(EN_STAGE_KIND.SKY, Run_.NowStageKind);
+		Assert.Equal(EN_STAGE_KIND.SKY, RunManager.NowStageKind);
 		Run("press 2", "wait 2");
 		Assert.Equal(0.74f, Y, 2);
 		Run("press -1", "wait 1");
@@ -114,14 +114,14 @@ public class MainSceneTests : World
 	public void HeartAndGunItemsAreTakenAndTheHeartComesBackWithItsGround()
 	{
 		Start(1, stageClearNo: 2);
-		Run_.PlayerData.HpCt = 3;
+		RunManager.PlayerData.HpCt = 3;
 		Assert.Contains("[sound] SE_RELOAD", Run("wait 3.8"));
-		Assert.Equal(EN_GUN_KIND.MACHINE_GUN, Run_.PlayerData.GunKind);
+		Assert.Equal(EN_GUN_KIND.MACHINE_GUN, RunManager.PlayerData.GunKind);
 		int hp = 0;
 		string shown = "";
-		for (int i = 0; i < 40 && !shown.Contains("SE_HEAL"); i++) { hp = Run_.PlayerData.HpCt; shown = Run("wait 0.05"); }
+		for (int i = 0; i < 40 && !shown.Contains("SE_HEAL"); i++) { hp = RunManager.PlayerData.HpCt; shown = Run("wait 0.05"); }
 		Assert.Contains("[sound] SE_HEAL", shown);
-		Assert.Equal(hp + 1, Run_.PlayerData.HpCt);
+		Assert.Equal(hp + 1, RunManager.PlayerData.HpCt);
 		// 地面がひとまわりしてまた来ればハートも戻る（穴は跳んでこえる）
 		Data.ModeStage = -1;
 		Assert.Contains("[sound] SE_HEAL", Hop(12));
@@ -140,14 +140,14 @@ public class MainSceneTests : World
 		Assert.NotEqual(offset.x, back.textureOffsets["_MainTex"].x);
 		Assert.False(yuka.isKinematic);
 		Assert.Contains("[sound] SE_DIE", Run("wait 1.5"));
-		Assert.Equal(EN_GAME_STATUS.GAMEOVER, Run_.Status);
+		Assert.Equal(EN_GAME_STATUS.GAMEOVER, RunManager.Status);
 		// 敷きなおされた床はもとの位置にとまる
 		yuka.GetComponent<YukaFallScript>().ResetYuka();
 		Vector3 at = yuka.transform.localPosition;
 		Run("wait 0.1");
 		Assert.Equal(at, yuka.transform.localPosition);
 		offset = back.textureOffsets["_MainTex"];
-		ulong points = Run_.Points;
+		ulong points = RunManager.Points;
 		Assert.Contains("[scene] ResultScene", Run("wait 2.1"));
 		Assert.Equal(offset, back.textureOffsets["_MainTex"]);
 		Assert.Equal(points, Data.KonkaiPoint);

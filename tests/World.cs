@@ -21,8 +21,8 @@ public abstract class World : IDisposable
 
 	protected string SaveFile { get { return Path.Combine(DataDir, "PDATA.bin"); } }
 	protected PlayerDataManagerScript Data { get { return PlayerDataManagerScript.Instance; } }
-	protected RunGameManager Run_ { get { return RunGameManager.Instance; } }
-	protected Jumper Player { get { return Run_.CurrentPlayableCharacters[0]; } }
+	protected RunGameManager RunManager { get { return RunGameManager.Instance; } }
+	protected Jumper Player { get { return RunManager.CurrentPlayableCharacters[0]; } }
 
 	/// <summary>プログラムの起動と同じ: 世界を作り直してシーン scene を組み立て、最初のフレームを回す</summary>
 	protected void Boot(string scene)
@@ -41,7 +41,7 @@ public abstract class World : IDisposable
 		Data.ChallengeHpBai = 1;
 		EngineDriver.LoadScene("MainScene");
 		Run("wait 0.1");
-		while (Run_.Status == EN_GAME_STATUS.GROUND_OK) Run("tap StageStartStory(Clone) OnTap", "wait 0.02");
+		while (RunManager.Status == EN_GAME_STATUS.GROUND_OK) Run("tap StageStartStory(Clone) OnTap", "wait 0.02");
 	}
 
 	/// <summary>地面にいれば跳んで（穴をこえて）話が出ればめくりながら、until が成り立つまで（長くても seconds 秒）走り、表示されたものを返す</summary>
