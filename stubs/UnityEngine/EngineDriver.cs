@@ -262,9 +262,7 @@ namespace UnityEngine
 			foreach (Coroutine co in coroutines.ToArray())
 			{
 				if (co.done || co.steppedFrame == frame || (co.wait is WaitForEndOfFrame) != endOfFrame) continue;
-				bool ready = co.wait is WaitForSeconds ? Time.time >= co.waitUntil - 1e-5f
-					: true;
-				if (ready) Step(co);
+				if (!(co.wait is WaitForSeconds) || Time.time >= co.waitUntil - 1e-5f) Step(co);
 			}
 		}
 
